@@ -1,0 +1,71 @@
+using System;
+using System.Web;
+using System.Web.UI.WebControls;
+using System.Web.UI;
+
+using System.Data.SqlClient;
+using DBUntiy;
+using webservicekc;
+
+namespace renroren.weixiu
+{
+    public partial class weixiuedit : System.Web.UI.Page
+    {
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+        protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
+        {
+            DateTime weixiushijian = DateTime.Now;
+            if (DateTime.TryParse(txtweixiushijian.Text, out weixiushijian))
+            {
+                weixiushijian = DateTime.Parse(txtweixiushijian.Text.Trim());
+            }
+            string baoxiuyuanyin = txtbaoxiuyuanyin.Text.Trim();
+            int shuliang = Convert.ToInt32(txtshuliang.Text);
+            int danwei = Convert.ToInt32(ddldanwei.SelectedItem.Value);
+            string baoxiushang = txtbaoxiushang.Text.Trim();
+            decimal feiyong = Convert.ToDecimal(txtfeiyong.Text);
+            string jingbanren = ddljingbanren.SelectedItem.Value;
+            int fuzerenid = Convert.ToInt32(ddlfuzerenid.SelectedItem.Value);
+            string fujian = txtfujian.Text.Trim();
+            string beizhu = txtbeizhu.Text.Trim();
+            int zichanfenleiid = Convert.ToInt32(ddlzichanfenleiid.SelectedItem.Value);
+
+
+            string sql = "update tb_weixiu set baoxiuyuanyin=@baoxiuyuanyin,shuliang=@shuliang,danwei=@danwei,"
+                + "baoxiushang=@baoxiushang,feiyong=@feiyong,weixiushijian=@weixiushijian,jingbanren=@jingbanren,"
+                + "fuzerenid=@fuzerenid,fujian=@fujian,beizhu=@beizhu,"
+                + "zichanfenleiid=@zichanfenleiid where weixiuid=@weixiuid";
+            SqlParameter[] sps ={new SqlParameter("@baoxiuyuanyin",baoxiuyuanyin),
+                                new SqlParameter("@shuliang",shuliang),
+                                new SqlParameter("@danwei",danwei),
+                                new SqlParameter("@baoxiushang",baoxiushang),
+                                
+                                new SqlParameter("@feiyong",feiyong),
+                                new SqlParameter("@weixiushijian",weixiushijian),
+                                new SqlParameter("@jingbanren",jingbanren),
+                                new SqlParameter("@fuzerenid",fuzerenid),
+
+                                new SqlParameter("@fujian",fujian),
+                                 new SqlParameter("@beizhu",beizhu),
+
+                                 new SqlParameter("@zichanfenleiid",zichanfenleiid),
+                             new SqlParameter("@weixiuid",hidbianhao.Value)
+                                          };
+
+
+            int a = DBHelper.Update(sql, sps);
+            if (a > 0)
+            {
+                labmsg.Text = "修改成功";
+               
+            }
+            else
+            {
+                labmsg.Text = "修改失败";
+            }
+        }
+    }
+}

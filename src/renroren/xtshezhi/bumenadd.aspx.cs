@@ -1,0 +1,51 @@
+using renroren.DAO;
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+namespace renroren.xtshezhi
+{
+    public partial class bumenadd : Page
+    {
+        /// <summary>
+        /// Adds a department from the entered number and name. When Session["tianjiabianhao"] is
+        /// "允许", djbsid.CheckId runs first, and a non-null result shows its message and stops the
+        /// add. Otherwise dbody.AddBumen runs and any returned message is shown in labmsg.
+        /// </summary>
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            // The as-cast tolerates a missing flag here, while the click handler's ToString throws
+            // on it.
+            if (!IsPostBack && (Session["tianjiabianhao"] as string) == "不允许")
+            {
+                txtbianhao.Enabled = false;
+            }
+        }
+        protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
+        {
+            if (Session["tianjiabianhao"].ToString() == "允许")
+            {
+                djbsid djbsid = new djbsid
+                {
+                    id = txtbianhao.Text,
+                    bmmc = txtbumen.Text
+                };
+                djbsid djbsid2 = djbsid.CheckId(djbsid);
+                if (djbsid2 != null)
+                {
+                    labmsg.Text = djbsid2.msg;
+                    return;
+                }
+            }
+            dbody dbody1 = new dbody();
+            dbody1.txtbianhao = txtbianhao.Text;
+            dbody1.txtbumen = txtbumen.Text;
+            // With the number box disabled, its current text is still passed along.
+            dbody dbody2 = dbody.AddBumen(dbody1);
+            if (dbody2 != null)
+            {
+                labmsg.Text = dbody2.msg;
+            }
+        }
+    }
+}
