@@ -157,11 +157,12 @@ namespace count
             }
 
            
+            int sname;
             for (int i = 0; i < drsSR.Rows.Count; i++)
             {
 
               
-                    if (int.Parse(drsSR.Rows[i]["etype"].ToString()) == 100 && int.Parse(drsSR.Rows[i]["sname"].ToString()) == 104)
+                    if (int.Parse(drsSR.Rows[i]["etype"].ToString()) == 100 && int.TryParse(drsSR.Rows[i]["sname"].ToString(), out sname) && sname == 104)
                     {
                       
                        return true;

@@ -14,7 +14,7 @@ namespace teldatec
         {
             if (teldatec.check.userlogin() == false)
             {
-                HttpContext.Current.Response.Write("<script>alert('对不起,您还未登陆请重新登陆! ');window.location.href='/login.aspx'</script>");
+                HttpContext.Current.Response.Write("<script>alert('对不起,您还未登陆请重新登陆! ');window.location.href='/renroren/Login.aspx'</script>");
                 HttpContext.Current.Response.End();
             }
         }
@@ -177,6 +177,45 @@ namespace teldatec
             }
 
             return allchecked;
+        }
+
+        /// <summary>
+        /// 点分IPv4地址，四段均为0-255
+        /// </summary>
+        public static bool IsIPAddress(string ip)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(ip ?? "", @"^((25[0-5]|2[0-4]\d|1?\d?\d)\.){3}(25[0-5]|2[0-4]\d|1?\d?\d)$");
+        }
+
+        /// <summary>
+        /// 恰好选中一行时返回true，并把该行的主键存入Session["id"]
+        /// </summary>
+        public static bool EditRow(GridView gr)
+        {
+            if (ischecked(gr) != 1) return false;
+            for (int i = 0; i < gr.Rows.Count; i++)
+            {
+                if (((CheckBox)gr.Rows[i].FindControl("cbSelect")).Checked)
+                    HttpContext.Current.Session["id"] = gr.DataKeys[i].Value;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 通过数据源删除所有选中的行，返回删除的行数
+        /// </summary>
+        public static int DeleteRow(GridView gr)
+        {
+            int ret = 0;
+            for (int i = gr.Rows.Count - 1; i >= 0; i--)
+            {
+                if (((CheckBox)gr.Rows[i].FindControl("cbSelect")).Checked)
+                {
+                    gr.DeleteRow(i);
+                    ret++;
+                }
+            }
+            return ret;
         }
 
     }

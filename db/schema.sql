@@ -1,0 +1,22 @@
+-- 数据库结构与最小种子数据（每次启动重新载入）
+DROP DATABASE IF EXISTS renroren;
+CREATE DATABASE renroren CHARACTER SET utf8mb4;
+CREATE USER IF NOT EXISTS 'renroren'@'%' IDENTIFIED BY 'renroren';
+GRANT ALL ON *.* TO 'renroren'@'%';
+USE renroren;
+
+CREATE TABLE tblAdminUser (
+  ID int AUTO_INCREMENT PRIMARY KEY, Name varchar(50), groupid int, loginname varchar(50), password varchar(50),
+  userid varchar(50), userxm varchar(50), username varchar(50), manager varchar(50), tianjiabianhao varchar(50),
+  yuangonghao varchar(50), danwei_id varchar(50), shejiid varchar(50), cehuamc varchar(50), zizhumc varchar(50),
+  shebeimc varchar(50), zhanzuomc varchar(50), zhiwumc varchar(50), qingshanmc varchar(50), shezhimc varchar(50),
+  txb_chakandx varchar(50), txb_xiugaidx varchar(50), txb_shanchudx varchar(50), py varchar(50)
+);
+CREATE TABLE tblAdminUserGroup (ID int AUTO_INCREMENT PRIMARY KEY, loginname varchar(50), GroupID int, AdminGroupID varchar(20));
+CREATE TABLE tblXtSeting (para varchar(50) PRIMARY KEY, value varchar(200));
+
+INSERT INTO tblAdminUser (Name, groupid, loginname, password, userid, userxm, username, manager, tianjiabianhao, yuangonghao,
+  danwei_id, shejiid, cehuamc, zizhumc, shebeimc, zhanzuomc, zhiwumc, qingshanmc, shezhimc, txb_chakandx, txb_xiugaidx, txb_shanchudx, py)
+VALUES ('张三', 1, 'zhangsan', '123456', '1', '张三', 'zhangsan', 'admin', '允许', '1001',
+  '1', '1', '策划一', '自主一', '设备一', '站座一', '', '', '', '1', '1', '1', 'zs');
+INSERT INTO tblAdminUserGroup (loginname, GroupID, AdminGroupID) VALUES ('zhangsan', 1, '1000000001');
