@@ -13,6 +13,7 @@ CREATE TABLE tblAdminUser (
   txb_chakandx varchar(50), txb_xiugaidx varchar(50), txb_shanchudx varchar(50), py varchar(50)
 );
 CREATE TABLE tblAdminUserGroup (ID int AUTO_INCREMENT PRIMARY KEY, loginname varchar(50), GroupID int, AdminGroupID varchar(20));
+CREATE TABLE zichanfenlei (id int AUTO_INCREMENT PRIMARY KEY, Zichanfenleiid int, ZichanfenleiName varchar(50), bianhao varchar(50), zichanfenlei varchar(50));
 CREATE TABLE tblXtSeting (para varchar(50) PRIMARY KEY, value varchar(200));
 
 INSERT INTO tblAdminUser (Name, groupid, loginname, password, userid, userxm, username, manager, tianjiabianhao, yuangonghao,

@@ -16,17 +16,33 @@ namespace tests
         public const string Db = "Server=127.0.0.1;Port=3307;Database=renroren;Uid=renroren;Pwd=renroren;SslMode=None;CharSet=utf8mb4";
         readonly HttpClient client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, CookieContainer = new CookieContainer() });
         public string Page = "", Location;
+        public HttpResponseMessage Response;
 
         public string Get(string path) { return Send(new HttpRequestMessage(HttpMethod.Get, Site + path)); }
 
         /// <summary>POSTs the last page's hidden fields plus name/value pairs; "Btn.x" style names click an image button.</summary>
         public string Post(string path, params string[] fields)
         {
+            return Send(new HttpRequestMessage(HttpMethod.Post, Site + path) { Content = new FormUrlEncodedContent(Form(fields)) });
+        }
+
+        public string PostFile(string path, string fileField, string fileName, string text, params string[] fields)
+        {
+            var content = new MultipartFormDataContent();
+            foreach (var pair in Form(fields)) content.Add(new StringContent(pair.Value), pair.Key);
+            var file = new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(text));
+            file.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("text/plain");
+            content.Add(file, fileField, fileName);
+            return Send(new HttpRequestMessage(HttpMethod.Post, Site + path) { Content = content });
+        }
+
+        Dictionary<string, string> Form(string[] fields)
+        {
             var form = new Dictionary<string, string>();
             foreach (Match m in Regex.Matches(Page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
                 form[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
             for (int i = 0; i < fields.Length; i += 2) form[fields[i]] = fields[i + 1];
-            return Send(new HttpRequestMessage(HttpMethod.Post, Site + path) { Content = new FormUrlEncodedContent(form) });
+            return form;
         }
 
         public string Click(string path, string imageButton, params string[] fields)
@@ -37,7 +53,7 @@ namespace tests
 
         public string Send(HttpRequestMessage request)
         {
-            var response = client.SendAsync(request).Result;
+            var response = Response = client.SendAsync(request).Result;
             Location = response.Headers.Location == null ? null : response.Headers.Location.ToString();
             Page = response.Content.ReadAsStringAsync().Result;
             if ((int)response.StatusCode >= 500) throw new Exception(Page);

@@ -11,8 +11,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using Maticsoft.BLL;
-using Maticsoft.Model;
 
 
 namespace xuexiaokaohe
