@@ -1,5 +1,5 @@
 #!/bin/bash
-# 启动程序：MariaDB（载入 db/schema.sql）、网站（fastcgi-mono-server4 + nginx）
+# 启动程序：MariaDB（载入 db/schema.sql）、SQL Server 替身（stubs/sqlserver）、网站（fastcgi-mono-server4 + nginx）
 # 然后打开 http://127.0.0.1:8080/renroren/Login.aspx
 set -e
 cd "$(dirname "$0")/.."
@@ -15,6 +15,10 @@ setsid mariadbd --no-defaults --user=root --datadir=$RUN/db --socket=$RUN/db.soc
     --pid-file=$RUN/db.pid --log-error=$RUN/db.err </dev/null >/dev/null 2>&1 &
 for i in $(seq 60); do mariadb-admin --no-defaults --socket=$RUN/db.sock -uroot ping >/dev/null 2>&1 && break; sleep 1; done
 mariadb --no-defaults --socket=$RUN/db.sock -uroot < db/schema.sql
+dotnet build src/web.csproj -v q -nologo
+dotnet build stubs/sqlserver -o $RUN/sqlserver -v q -nologo
+MARIADB_PORT=$DBPORT setsid dotnet $RUN/sqlserver/sqlserver.dll </dev/null >$RUN/sqlserver.out 2>&1 &
+echo $! > $RUN/sqlserver.pid
 MONO_IOMAP=all setsid fastcgi-mono-server4 /applications=/:$ROOT/src/ /socket=tcp:127.0.0.1:9000 /logfile=$RUN/fastcgi.log \
     </dev/null >$RUN/fastcgi.out 2>&1 &
 echo $! > $RUN/fastcgi.pid

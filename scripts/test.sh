@@ -2,6 +2,5 @@
 # 从干净的检出构建、启动程序并运行测试
 set -e
 cd "$(dirname "$0")/.."
-dotnet build src/web.csproj
 bash scripts/start.sh
 dotnet test tests/tests.csproj
