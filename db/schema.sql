@@ -14,6 +14,9 @@ CREATE TABLE tblAdminUser (
 );
 CREATE TABLE tblAdminUserGroup (ID int AUTO_INCREMENT PRIMARY KEY, loginname varchar(50), GroupID int, AdminGroupID varchar(20));
 CREATE TABLE zichanfenlei (id int AUTO_INCREMENT PRIMARY KEY, Zichanfenleiid int, ZichanfenleiName varchar(50), bianhao varchar(50), zichanfenlei varchar(50));
+CREATE TABLE zichanxinxi (id int AUTO_INCREMENT PRIMARY KEY, Zichanfenleiid int);
+CREATE TABLE juese (id int AUTO_INCREMENT PRIMARY KEY, bianhao varchar(50), juese varchar(50), shuoming varchar(200));
+CREATE TABLE zhiwu (id int AUTO_INCREMENT PRIMARY KEY, bianhao varchar(50), zhiwu varchar(50));
 CREATE TABLE tblXtSeting (para varchar(50) PRIMARY KEY, value varchar(200));
 
 INSERT INTO tblAdminUser (Name, groupid, loginname, password, userid, userxm, username, manager, tianjiabianhao, yuangonghao,

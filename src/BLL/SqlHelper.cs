@@ -8,11 +8,12 @@ namespace BLL
         /// <summary>
         /// 执行SQL语句，返回影响的记录数
         /// </summary>
-        public static int ExecuteSql(string sql)
+        public static int ExecuteSql(string sql, params MySqlParameter[] parameters)
         {
             using (MySqlConnection conn = new MySqlConnection(SqlOperate.DbOperate.ConnectionString))
             using (MySqlCommand cmd = new MySqlCommand(sql, conn))
             {
+                cmd.Parameters.AddRange(parameters);
                 conn.Open();
                 return cmd.ExecuteNonQuery();
             }

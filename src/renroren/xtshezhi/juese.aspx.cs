@@ -18,6 +18,16 @@ namespace renroren.xtshezhi
             }
         }
 
+        /// <summary>
+        /// 绑定LabCurrentPage所示的页，并显示总页数
+        /// </summary>
+        private void BindData()
+        {
+            gdv.PageIndex = Convert.ToInt32(LabCurrentPage.Text) - 1;
+            gdv.DataBind();
+            LabPageSum.Text = gdv.PageCount.ToString();
+        }
+
         private void Btnn()
         {
             GoPage.Text = LabCurrentPage.Text;
@@ -85,13 +95,13 @@ namespace renroren.xtshezhi
         {
             if (teldatec.check.EditRow(gdv))
             {
-                Response.Redirect("juese_edit.aspx");
+                Response.Redirect("jueseadd.aspx");
             }
             else { Response.Write("<script>alert('请选择一个角色！')</script>"); }
         }
         protected void ImageButton3_Click(object sender, ImageClickEventArgs e)
         {
-            Response.Redirect("juese_edit.aspx?flag=add");
+            Response.Redirect("jueseadd.aspx?flag=add");
         }
         protected void ImageButton5_Click(object sender, ImageClickEventArgs e)
         {

@@ -10,9 +10,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using Maticsoft.BLL;
-using Maticsoft.Model;
-using welvelio.TreeMenu;
 namespace renroren.xtshezhi
 {
     public partial class jueseadd : System.Web.UI.Page

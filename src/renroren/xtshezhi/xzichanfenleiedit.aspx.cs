@@ -9,7 +9,18 @@ namespace renroren.xtshezhi
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-
+            if (!IsPostBack)
+            {
+                // 有资产使用该分类时记入hidzichanfenlei，保存时据此拒绝
+                System.Data.DataTable dt = SqlOperate.DbOperate.getDataTable("select bianhao,zichanfenlei,(select count(1) from zichanxinxi a where a.Zichanfenleiid=b.Zichanfenleiid) as shiyong from zichanfenlei b where id=@id",
+                    new MySqlConnector.MySqlParameter("@id", Convert.ToInt32(Request.QueryString["id"])));
+                if (dt.Rows.Count > 0)
+                {
+                    txtbianhao.Text = dt.Rows[0]["bianhao"].ToString();
+                    txtzichanfenlei.Text = dt.Rows[0]["zichanfenlei"].ToString();
+                    hidzichanfenlei.Value = Convert.ToInt32(dt.Rows[0]["shiyong"]) > 0 ? "1" : "";
+                }
+            }
         }
 
         protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
@@ -32,7 +43,7 @@ namespace renroren.xtshezhi
 
                 Updatenews.Update("zichanfenlei", Convert.ToInt32(Request.QueryString["id"]));
                 //更新成功后，页面跳转
-                Response.Redirect("xzichanfenlei.aspx");
+                Response.Redirect("zichanfenlei.aspx");
             }
         }
 
