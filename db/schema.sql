@@ -17,6 +17,9 @@ CREATE TABLE zichanfenlei (id int AUTO_INCREMENT PRIMARY KEY, Zichanfenleiid int
 CREATE TABLE zichanxinxi (id int AUTO_INCREMENT PRIMARY KEY, Zichanfenleiid int);
 CREATE TABLE juese (id int AUTO_INCREMENT PRIMARY KEY, bianhao varchar(50), juese varchar(50), shuoming varchar(200));
 CREATE TABLE zhiwu (id int AUTO_INCREMENT PRIMARY KEY, bianhao varchar(50), zhiwu varchar(50));
+CREATE TABLE tb_danwei (danweiid int AUTO_INCREMENT PRIMARY KEY, bianhao varchar(50), dwmc varchar(50));
+CREATE TABLE tb_bumen (id int AUTO_INCREMENT PRIMARY KEY, bianhao varchar(50), bmmc varchar(50));
+CREATE TABLE ydp_user (id varchar(50) PRIMARY KEY, qingshanid varchar(50), shezhiid varchar(50));
 CREATE TABLE tblXtSeting (para varchar(50) PRIMARY KEY, value varchar(200));
 
 INSERT INTO tblAdminUser (Name, groupid, loginname, password, userid, userxm, username, manager, tianjiabianhao, yuangonghao,
@@ -24,3 +27,10 @@ INSERT INTO tblAdminUser (Name, groupid, loginname, password, userid, userxm, us
 VALUES ('张三', 1, 'zhangsan', '123456', '1', '张三', 'zhangsan', 'admin', '允许', '1001',
   '1', '1', '策划一', '自主一', '设备一', '站座一', '', '', '', '1', '1', '1', 'zs');
 INSERT INTO tblAdminUserGroup (loginname, GroupID, AdminGroupID) VALUES ('zhangsan', 1, '1000000001');
+
+-- 第二个库 world：职务视图 v_zhiwu 及其底表
+DROP DATABASE IF EXISTS world;
+CREATE DATABASE world CHARACTER SET utf8mb4;
+CREATE TABLE world.zhiwu (编号 int AUTO_INCREMENT PRIMARY KEY, 员工工号 varchar(50), 班组职务 varchar(50), 班次 varchar(50), 生效日期 date, 修改时间 datetime,
+  UID varchar(50), danwei varchar(50), cehua varchar(50), zizhu varchar(50), shebei varchar(50), zhanzuo varchar(50), qingshanid varchar(50), shezhiid varchar(50));
+CREATE VIEW world.v_zhiwu AS SELECT * FROM world.zhiwu;

@@ -5,7 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 namespace renroren.xtshezhi
 {
-    public partial class bumenadd : Page
+    public partial class bumenadd : System.Web.UI.Page
     {
         /// <summary>
         /// Adds a department from the entered number and name. When Session["tianjiabianhao"] is

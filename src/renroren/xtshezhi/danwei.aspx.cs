@@ -14,7 +14,6 @@ using System.Data;
 using DBUntiy;
 using System.Web.Security;
 using System.Web.UI.HtmlControls;
-using webservicekc;
 
 namespace renroren.xtshezhi
 {

@@ -10,7 +10,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 namespace renroren.xtshezhi
 {
-    public partial class danweiadd : Page
+    public partial class danweiadd : System.Web.UI.Page
     {
         protected void Page_Load(object sender, EventArgs e)
         {

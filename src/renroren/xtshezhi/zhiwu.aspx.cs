@@ -15,7 +15,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 namespace renroren.xtshezhi
 {
-    public partial class zhiwu : Page
+    public partial class zhiwu : System.Web.UI.Page
     {
         protected void Page_Load(object sender, EventArgs e)
         {

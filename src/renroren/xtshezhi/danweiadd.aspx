@@ -1,0 +1,19 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="renroren.xtshezhi.danweiadd" %>
+<!DOCTYPE html>
+<html>
+<head runat="server">
+    <meta charset="utf-8" />
+    <title>添加单位</title>
+</head>
+<body>
+    <form id="form1" runat="server">
+        <table>
+            <tr><td>编号：</td><td><asp:TextBox ID="txtbianhao" runat="server"></asp:TextBox></td></tr>
+            <tr><td>单位名称：</td><td><asp:TextBox ID="txtdanwei" runat="server"></asp:TextBox>
+                <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtdanwei" ErrorMessage="请输入单位名称"></asp:RequiredFieldValidator></td></tr>
+        </table>
+        <asp:ImageButton ID="ImageButton1" runat="server" AlternateText="保存" OnClick="ImageButton1_Click" />
+        <asp:Label ID="labmsg" runat="server"></asp:Label>
+    </form>
+</body>
+</html>
