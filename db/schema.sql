@@ -20,6 +20,9 @@ CREATE TABLE zhiwu (id int AUTO_INCREMENT PRIMARY KEY, bianhao varchar(50), zhiw
 CREATE TABLE tb_danwei (danweiid int AUTO_INCREMENT PRIMARY KEY, bianhao varchar(50), dwmc varchar(50));
 CREATE TABLE tb_bumen (id int AUTO_INCREMENT PRIMARY KEY, bianhao varchar(50), bmmc varchar(50));
 CREATE TABLE ydp_user (id varchar(50) PRIMARY KEY, qingshanid varchar(50), shezhiid varchar(50));
+CREATE TABLE tb_weixiu (weixiuid int PRIMARY KEY, zichanfenleiid int, zichan varchar(50), jingshouren int, guzhangshijian datetime,
+  baoxiuyuanyin varchar(200), chuliqingkuang varchar(200), jianyixiu varchar(50), gouruxinji varchar(50), weixiushijian datetime, tijiaoren varchar(50),
+  shuliang int, danwei int, baoxiushang varchar(50), feiyong decimal(18,2), jingbanren varchar(50), fuzerenid int, fujian varchar(200), beizhu varchar(200));
 CREATE TABLE tblXtSeting (para varchar(50) PRIMARY KEY, value varchar(200));
 
 INSERT INTO tblAdminUser (Name, groupid, loginname, password, userid, userxm, username, manager, tianjiabianhao, yuangonghao,

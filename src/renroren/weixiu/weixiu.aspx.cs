@@ -16,7 +16,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Linq;
 using System.Data.SqlClient;
-using counter;
+using count;
 using System.Text;
 using weixiuclass;
 using System.Web.Script.Serialization;
@@ -304,5 +304,73 @@ namespace renroren.weixiu
             bind();
         }
 
+        private void ddlzichanfenleiid_bind()
+        {
+            ddlzichanfenleiid.DataSource = DBUntiy.DBHelper.GetTable("select Zichanfenleiid,ZichanfenleiName from zichanfenlei order by id");
+            ddlzichanfenleiid.DataTextField = "ZichanfenleiName";
+            ddlzichanfenleiid.DataValueField = "Zichanfenleiid";
+            ddlzichanfenleiid.DataBind();
+            ddlzichanfenleiid.Items.Insert(0, new ListItem("", ""));
+        }
+
+        private void ddljingshouren_bind()
+        {
+            ddljingshouren.DataSource = DBUntiy.DBHelper.GetTable("select ID,Name from tblAdminUser order by ID");
+            ddljingshouren.DataTextField = "Name";
+            ddljingshouren.DataValueField = "ID";
+            ddljingshouren.DataBind();
+            ddljingshouren.Items.Insert(0, new ListItem("", ""));
+        }
+
+        /// <summary>
+        /// 当前页与每页条数回到初始值，空时为1和10
+        /// </summary>
+        private void initquery(string page, string pageSize)
+        {
+            LabCurrentPage.Text = page == "" ? "1" : page;
+            TxtPageSize.Text = pageSize == "" ? "10" : pageSize;
+        }
+
+        private void bind()
+        {
+            bind(1, Convert.ToInt32(TxtPageSize.Text.Trim()));
+        }
+
+        /// <summary>
+        /// 按界面上的条件查询维修记录，绑定第page页
+        /// </summary>
+        private void bind(int page, int pageSize)
+        {
+            zichanweixiutable t = new zichanweixiutable();
+            if (ddlzichanfenleiid.SelectedValue != "") t.zichanfenleiid = int.Parse(ddlzichanfenleiid.SelectedValue);
+            t.zichan = txtzichan.Text;
+            if (ddljingshouren.SelectedValue != "") t.jingshouren = int.Parse(ddljingshouren.SelectedValue);
+            t.shijian1 = txtshijian1.Text;
+            t.shijian2 = txtshijian2.Text;
+            PagedDataSource pds = new PagedDataSource();
+            pds.DataSource = new zichanweixiutablekit().queryzichanweixiu(t).DefaultView;
+            pds.AllowPaging = true;
+            pds.PageSize = pageSize;
+            pds.CurrentPageIndex = page - 1;
+            gdv.DataSource = pds;
+            gdv.DataBind();
+            LabCurrentPage.Text = page.ToString();
+            LabPageSum.Text = pds.PageCount.ToString();
+        }
+
+        private int GetCurrentPage()
+        {
+            return Convert.ToInt32(LabCurrentPage.Text.Trim());
+        }
+
+        protected void BtnFirst_Click(object sender, ImageClickEventArgs e)
+        {
+            PagerButtonClick(sender, e);
+        }
+
+        private void showmsg(string msg, string key)
+        {
+            ClientScript.RegisterStartupScript(GetType(), key, "alert('" + HttpUtility.JavaScriptStringEncode(msg) + "');", true);
+        }
     }
 }

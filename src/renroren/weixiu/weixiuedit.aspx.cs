@@ -5,7 +5,6 @@ using System.Web.UI;
 
 using System.Data.SqlClient;
 using DBUntiy;
-using webservicekc;
 
 namespace renroren.weixiu
 {
@@ -14,6 +13,39 @@ namespace renroren.weixiu
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (!IsPostBack)
+            {
+                bindddl(ddldanwei, "select danweiid,dwmc from tb_danwei order by danweiid", "dwmc", "danweiid");
+                bindddl(ddljingbanren, "select Name from tblAdminUser order by ID", "Name", "Name");
+                bindddl(ddlfuzerenid, "select ID,Name from tblAdminUser order by ID", "Name", "ID");
+                bindddl(ddlzichanfenleiid, "select Zichanfenleiid,ZichanfenleiName from zichanfenlei order by id", "ZichanfenleiName", "Zichanfenleiid");
+                hidbianhao.Value = Request.QueryString["id"];
+                System.Data.DataTable dt = SqlOperate.DbOperate.getDataTable("select * from tb_weixiu where weixiuid=@weixiuid",
+                    new MySqlConnector.MySqlParameter("@weixiuid", hidbianhao.Value));
+                if (dt.Rows.Count > 0)
+                {
+                    System.Data.DataRow dr = dt.Rows[0];
+                    txtbaoxiuyuanyin.Text = dr["baoxiuyuanyin"].ToString();
+                    txtshuliang.Text = dr["shuliang"].ToString();
+                    txtbaoxiushang.Text = dr["baoxiushang"].ToString();
+                    txtfeiyong.Text = dr["feiyong"].ToString();
+                    txtweixiushijian.Text = dr["weixiushijian"] == DBNull.Value ? "" : Convert.ToDateTime(dr["weixiushijian"]).ToString("yyyy-MM-dd");
+                    txtfujian.Text = dr["fujian"].ToString();
+                    txtbeizhu.Text = dr["beizhu"].ToString();
+                    ddldanwei.SelectedValue = dr["danwei"].ToString();
+                    ddljingbanren.SelectedValue = dr["jingbanren"].ToString();
+                    ddlfuzerenid.SelectedValue = dr["fuzerenid"].ToString();
+                    ddlzichanfenleiid.SelectedValue = dr["zichanfenleiid"].ToString();
+                }
+            }
+        }
+
+        private void bindddl(DropDownList ddl, string sql, string text, string value)
+        {
+            ddl.DataSource = DBHelper.GetTable(sql);
+            ddl.DataTextField = text;
+            ddl.DataValueField = value;
+            ddl.DataBind();
         }
         protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
         {
