@@ -14,7 +14,17 @@ CREATE TABLE tblAdminUser (
 );
 CREATE TABLE tblAdminUserGroup (ID int AUTO_INCREMENT PRIMARY KEY, loginname varchar(50), GroupID int, AdminGroupID varchar(20));
 CREATE TABLE zichanfenlei (id int AUTO_INCREMENT PRIMARY KEY, Zichanfenleiid int, ZichanfenleiName varchar(50), bianhao varchar(50), zichanfenlei varchar(50));
-CREATE TABLE zichanxinxi (id int AUTO_INCREMENT PRIMARY KEY, Zichanfenleiid int);
+CREATE TABLE zichanxinxi (id int AUTO_INCREMENT PRIMARY KEY, Zichanfenleiid int, weibaoxiuzhong int, pinpai varchar(50), xinghao varchar(50),
+  baoxiuyuan varchar(50), qida varchar(50), biao varchar(50), baosun varchar(50), beizhu varchar(200), guige varchar(50), chang varchar(50),
+  cai varchar(50), fen varchar(50), weixin varchar(50), count int);
+CREATE TABLE caichanxinxi (id int AUTO_INCREMENT PRIMARY KEY, caichanshijian datetime, zhuangtai int, zichanfenleiid int, zichanmingcheng varchar(50),
+  jingshouren int, addr int, zichanxinxiid int);
+CREATE TABLE zhanghu (id int AUTO_INCREMENT PRIMARY KEY, caozuo varchar(50));
+CREATE TABLE dwdzd (xm varchar(50), tel varchar(50), gwid int, ls varchar(50));
+CREATE TABLE xmxl (id int AUTO_INCREMENT PRIMARY KEY, xmid int, xlmingcheng varchar(50), zd varchar(50));
+CREATE TABLE rygw (gwid int, ls varchar(50));
+CREATE TABLE [管理员] ([编号] int AUTO_INCREMENT PRIMARY KEY, [姓名] varchar(50), [密码] varchar(50), [电话] varchar(50), [性别] varchar(10),
+  [职务] varchar(50), [邮箱] varchar(50), [简介] varchar(200));
 CREATE TABLE juese (id int AUTO_INCREMENT PRIMARY KEY, bianhao varchar(50), juese varchar(50), shuoming varchar(200));
 CREATE TABLE zhiwu (id int AUTO_INCREMENT PRIMARY KEY, bianhao varchar(50), zhiwu varchar(50));
 CREATE TABLE tb_danwei (danweiid int AUTO_INCREMENT PRIMARY KEY, bianhao varchar(50), dwmc varchar(50));

@@ -39,4 +39,12 @@ namespace renroren.DBcon.PrivateRelevance
             return DBUntiy.DBHelper.Update("update [" + table + "] set " + sets + " where id=@id", sps.ToArray());
         }
     }
+
+    public class DeleteInfo
+    {
+        public int DeleteById(int id, string table)
+        {
+            return DBUntiy.DBHelper.Update("delete from [" + table + "] where id=@id", new[] { new SqlParameter("@id", id) });
+        }
+    }
 }

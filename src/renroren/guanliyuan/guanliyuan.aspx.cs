@@ -122,7 +122,7 @@ namespace renroren.guanliyuan
 
         protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
         {
-            Response.Redirect("guanliyuaninfo.aspx");  
+            Response.Redirect("glyinfo.aspx");  
         }
 
         protected void ImageButton3_Click(object sender, ImageClickEventArgs e)
