@@ -7,7 +7,7 @@ ROOT=$PWD
 RUN=$ROOT/run
 DBPORT=${DBPORT:-3307}
 mkdir -p $RUN
-for f in $RUN/*.pid; do [ -f "$f" ] && kill $(cat "$f") 2>/dev/null; rm -f "$f"; done
+for f in $RUN/*.pid; do [ -f "$f" ] && { kill $(cat "$f") 2>/dev/null || true; rm -f "$f"; }; done
 sleep 1
 [ -d $RUN/db ] || mariadb-install-db --no-defaults --user=root --datadir=$RUN/db >/dev/null
 setsid mariadbd --no-defaults --user=root --datadir=$RUN/db --socket=$RUN/db.sock --port=$DBPORT --bind-address=127.0.0.1 --skip-name-resolve \

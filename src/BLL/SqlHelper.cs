@@ -1,5 +1,6 @@
 using System.Data;
 using MySqlConnector;
+using SqlOperate;
 
 namespace BLL
 {
@@ -10,18 +11,12 @@ namespace BLL
         /// </summary>
         public static int ExecuteSql(string sql, params MySqlParameter[] parameters)
         {
-            using (MySqlConnection conn = new MySqlConnection(SqlOperate.DbOperate.ConnectionString))
-            using (MySqlCommand cmd = new MySqlCommand(sql, conn))
-            {
-                cmd.Parameters.AddRange(parameters);
-                conn.Open();
-                return cmd.ExecuteNonQuery();
-            }
+            return DbOperate.Execute(DbOperate.ConnectionString, sql, parameters);
         }
 
         public static DataTable SqlhelperpageViewAll(string sql)
         {
-            return SqlOperate.DbOperate.getDataTable(sql);
+            return DbOperate.getDataTable(sql);
         }
     }
 }

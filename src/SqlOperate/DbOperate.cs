@@ -16,13 +16,29 @@ namespace SqlOperate
 
         public static DataTable getDataTable(string sql, params MySqlParameter[] parameters)
         {
-            using (MySqlConnection conn = new MySqlConnection(ConnectionString))
+            return Fill(ConnectionString, sql, parameters);
+        }
+
+        internal static DataTable Fill(string connectionString, string sql, MySqlParameter[] parameters)
+        {
+            using (MySqlConnection conn = new MySqlConnection(connectionString))
             using (MySqlCommand cmd = new MySqlCommand(sql, conn))
             {
                 cmd.Parameters.AddRange(parameters);
                 DataTable dt = new DataTable();
                 new MySqlDataAdapter(cmd).Fill(dt);
                 return dt;
+            }
+        }
+
+        internal static int Execute(string connectionString, string sql, MySqlParameter[] parameters)
+        {
+            using (MySqlConnection conn = new MySqlConnection(connectionString))
+            using (MySqlCommand cmd = new MySqlCommand(sql, conn))
+            {
+                cmd.Parameters.AddRange(parameters);
+                conn.Open();
+                return cmd.ExecuteNonQuery();
             }
         }
     }

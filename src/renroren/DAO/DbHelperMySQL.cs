@@ -1,6 +1,7 @@
 using System.Configuration;
 using System.Data;
 using MySqlConnector;
+using SqlOperate;
 
 namespace renroren.DAO
 {
@@ -16,25 +17,14 @@ namespace renroren.DAO
 
         public static DataSet Query(string sql, params MySqlParameter[] parameters)
         {
-            using (MySqlConnection conn = new MySqlConnection(connectionString))
-            using (MySqlCommand cmd = new MySqlCommand(sql, conn))
-            {
-                cmd.Parameters.AddRange(parameters);
-                DataSet ds = new DataSet();
-                new MySqlDataAdapter(cmd).Fill(ds);
-                return ds;
-            }
+            DataSet ds = new DataSet();
+            ds.Tables.Add(DbOperate.Fill(connectionString, sql, parameters));
+            return ds;
         }
 
         public static int ExecuteSql(string sql, params MySqlParameter[] parameters)
         {
-            using (MySqlConnection conn = new MySqlConnection(connectionString))
-            using (MySqlCommand cmd = new MySqlCommand(sql, conn))
-            {
-                cmd.Parameters.AddRange(parameters);
-                conn.Open();
-                return cmd.ExecuteNonQuery();
-            }
+            return DbOperate.Execute(connectionString, sql, parameters);
         }
     }
 }

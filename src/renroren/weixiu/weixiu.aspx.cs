@@ -306,19 +306,13 @@ namespace renroren.weixiu
 
         private void ddlzichanfenleiid_bind()
         {
-            ddlzichanfenleiid.DataSource = DBUntiy.DBHelper.GetTable("select Zichanfenleiid,ZichanfenleiName from zichanfenlei order by id");
-            ddlzichanfenleiid.DataTextField = "ZichanfenleiName";
-            ddlzichanfenleiid.DataValueField = "Zichanfenleiid";
-            ddlzichanfenleiid.DataBind();
+            weixiuedit.bindddl(ddlzichanfenleiid, "select Zichanfenleiid,ZichanfenleiName from zichanfenlei order by id", "ZichanfenleiName", "Zichanfenleiid");
             ddlzichanfenleiid.Items.Insert(0, new ListItem("", ""));
         }
 
         private void ddljingshouren_bind()
         {
-            ddljingshouren.DataSource = DBUntiy.DBHelper.GetTable("select ID,Name from tblAdminUser order by ID");
-            ddljingshouren.DataTextField = "Name";
-            ddljingshouren.DataValueField = "ID";
-            ddljingshouren.DataBind();
+            weixiuedit.bindddl(ddljingshouren, "select ID,Name from tblAdminUser order by ID", "Name", "ID");
             ddljingshouren.Items.Insert(0, new ListItem("", ""));
         }
 

@@ -40,7 +40,7 @@ namespace renroren.weixiu
             }
         }
 
-        private void bindddl(DropDownList ddl, string sql, string text, string value)
+        internal static void bindddl(DropDownList ddl, string sql, string text, string value)
         {
             ddl.DataSource = DBHelper.GetTable(sql);
             ddl.DataTextField = text;
