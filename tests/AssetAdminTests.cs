@@ -103,6 +103,7 @@ namespace tests
             web.Click(Admins, "ImageButton3", "txtxm", "李", "ddlzhiwu", "经理", "ddlxb", "女");
             Assert.Contains("<td>李12号</td>", web.Page);
             Assert.Equal(1, Count(web.Page, "号</td>"));
+            Assert.Equal(0, Count(web.Click(Admins, "ImageButton3", "txtxm", "bar order by x", "ddlzhiwu", "全部", "ddlxb", "全部"), "号</td>"));
             Assert.Contains("alert('前台页面暂时还没有开通\\n数据还没导入')", web.Click(Admins, "ImageButton2"));
             Assert.Contains("alert('数据库备份,请在数据库备份功能下备份\\n数据还没导入')", web.Click(Admins, "ImageButton4"));
             web.Click(Admins, "ImageButton1");

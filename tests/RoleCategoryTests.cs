@@ -46,6 +46,17 @@ namespace tests
         }
 
         [Fact]
+        public void RoleDeleteOnLastPageShowsNewLastPage()
+        {
+            var web = RolesPage(14);
+            web.Click(Roles, "BtnLast");
+            web.Click(Roles, "ImageButton5", "gdv$ctl02$cbSelect", "on", "gdv$ctl03$cbSelect", "on");
+            Assert.Contains("<span id=\"LabCurrentPage\">4</span>", web.Page);
+            Assert.Contains("<span id=\"LabPageSum\">4</span>", web.Page);
+            Assert.Contains("<td>R7</td>", web.Click(Roles, "BtnPre"));
+        }
+
+        [Fact]
         public void RoleAddShowsPermissionsOnlyForLevel3()
         {
             var web = new Web();

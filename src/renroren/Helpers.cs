@@ -30,7 +30,8 @@ namespace renroren
         /// </summary>
         public static DataTable GetPagerContentByTable(string table, string fields, int pageSize, int page, string where)
         {
-            string filter = Regex.Split(where, @"order\s+by", RegexOptions.IgnoreCase)[0];
+            Match order = Regex.Match(where, @"order\s+by", RegexOptions.IgnoreCase | RegexOptions.RightToLeft);
+            string filter = order.Success ? where.Substring(0, order.Index) : where;
             int count = Convert.ToInt32(SqlOperate.DbOperate.getDataTable("select count(1) from " + table + " where 1=1 " + filter).Rows[0][0]);
             int pageSum = Math.Max(1, (count + pageSize - 1) / pageSize);
             page = Math.Min(Math.Max(page, 1), pageSum);

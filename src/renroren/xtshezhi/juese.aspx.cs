@@ -25,6 +25,7 @@ namespace renroren.xtshezhi
         {
             gdv.PageIndex = Convert.ToInt32(LabCurrentPage.Text) - 1;
             gdv.DataBind();
+            LabCurrentPage.Text = (gdv.PageIndex + 1).ToString();
             LabPageSum.Text = gdv.PageCount.ToString();
         }
 
