@@ -43,12 +43,15 @@ namespace tests
         public void AssetPagingDeleteAndRedirects()
         {
             var web = AssetSearch(pageSize: "2");
+            Assert.Equal(2, Count(web.Page, "<td>电脑\\d</td>"));
             Assert.Contains("src=\"../images/nextpage.gif\"", web.Page);
-            web.Click(Assets, "BtnLast");
+            Assert.Contains("<td>电脑3</td>", web.Click(Assets, "BtnLast"));
             Assert.Contains("src=\"../images/nextpage_disable.gif\"", web.Page);
             Assert.Contains("src=\"../images/firstpage.gif\"", web.Page);
             web.Click(Assets, "BtnFirst");
             Assert.Contains("src=\"../images/firstpage_disable.gif\"", web.Page);
+            Assert.Contains("<span id=\"LabCurrentPage\">2</span>", web.Click(Assets, "BtnNext"));
+            Assert.Contains("<span id=\"LabCurrentPage\">1</span>", web.Click(Assets, "ButtonGo", "GoPage", "1"));
             Assert.Contains("alert('删除成功!')", web.Click(Assets, "gdv$ctl02$ImageButton2"));
             Assert.Equal(0L, Web.Sql("select count(1) from caichanxinxi where id=1"));
             foreach (var button in new[] { "ImageButton1:view", "ImageButton3:caichanedit", "ImageButton4:edit" })
@@ -97,6 +100,7 @@ namespace tests
             Assert.Equal(2, Count(web.Click(Admins, "BtnNext"), "号</td>"));
             Assert.Contains("<td>张1号</td>", web.Page);
             web.Click(Admins, "BtnFirst");
+            Assert.Contains("<td>张1号</td>", web.Click(Admins, "ButtonGo", "GoPage", "2"));
             Assert.Equal(6, Count(web.Click(Admins, "ImageButton3", "txtxm", "张"), "号</td>"));
             Assert.Equal(4, Count(web.Click(Admins, "ImageButton3", "txtxm", "", "ddlzhiwu", "经理"), "号</td>"));
             Assert.Equal(6, Count(web.Click(Admins, "ImageButton3", "ddlzhiwu", "全部", "ddlxb", "女"), "号</td>"));
@@ -109,6 +113,9 @@ namespace tests
             web.Click(Admins, "ImageButton1");
             Assert.Equal("/renroren/guanliyuan/glyinfo.aspx", web.Location);
             Assert.Contains("id=\"txtuserxm\"", web.Get("renroren/guanliyuan/glyinfo.aspx"));
+            var stranger = new Web();
+            stranger.Get(Admins);
+            Assert.Equal("/renroren/Login.aspx", stranger.Location);
         }
     }
 }

@@ -47,6 +47,7 @@ namespace tests
             Assert.Contains("weixiuedit.aspx?id=0", web.Click(List, P + "BtnFirst"));
             Assert.Contains("weixiuedit.aspx?id=11", web.Click(List, P + "BtnLast"));
             Assert.Contains("alert('你输入的页数有误')", web.Click(List, P + "ButtonGo", P + "GoPage", "3"));
+            Assert.Contains("alert('你输入的页数有误')", web.Click(List, P + "ButtonGo", P + "GoPage", "x"));
             Assert.Contains("weixiuedit.aspx?id=11", web.Page);
             Assert.Contains("weixiuedit.aspx?id=0", web.Click(List, P + "ButtonGo", P + "GoPage", "1"));
         }
@@ -73,12 +74,12 @@ namespace tests
             Assert.Equal("data.xls", web.Response.Content.Headers.ContentDisposition.FileName);
             Assert.Equal("资产编号\t故障时间\t故障原因\t故障后处理情况\t建议然官方修\t还需购入新机\t晶寿人\t处理时间\t提交人\t", lines[0]);
             Assert.Equal(8, lines.Length);
-            string[] zero = lines[1].Split('|'), two = lines[2].Split('|');
+            string[] zero = lines[1].Split('\t'), two = lines[2].Split('\t');
             Assert.Equal(new[] { "0", "", "处理中", "张三" }, new[] { zero[0], zero[3], zero[7], zero[8] });
             Assert.Equal(new[] { "2", "已修", "王五" }, new[] { two[0], two[3], two[6] });
-            Web.Sql("delete from tb_weixiu");
             web.Get(List);
-            Assert.Contains("alert('无可导出的数据')", web.Click(List, P + "ImageButton2"));
+            Assert.Contains("alert('无可导出的数据')", web.Click(List, P + "ImageButton2", P + "txtzichan", "无此资产"));
+            Assert.Null(web.Response.Content.Headers.ContentDisposition);
         }
 
         [Fact]
@@ -86,11 +87,16 @@ namespace tests
         {
             Repairs();
             var web = Web.SignIn();
-            Assert.Contains("value=\"坏了\"", web.Get("renroren/weixiu/weixiuedit.aspx?id=5"));
-            web.Click("renroren/weixiu/weixiuedit.aspx?id=5", "ImageButton1", "txtbaoxiuyuanyin", "屏幕碎了", "txtshuliang", "3", "txtfeiyong", "120.50",
-                "txtweixiushijian", "2026-06-01", "ddldanwei", "8", "ddljingbanren", "王五", "ddlfuzerenid", "50", "ddlzichanfenleiid", "1");
-            Assert.Contains("修改成功", web.Page);
-            Assert.Equal("屏幕碎了|3|120.50|2026-06-01|8|王五|50|1", Web.Sql("select concat_ws('|', baoxiuyuanyin, shuliang, feiyong, date(weixiushijian), danwei, jingbanren, fuzerenid, zichanfenleiid) from tb_weixiu where weixiuid=5"));
+            const string Edit = "renroren/weixiu/weixiuedit.aspx?id=5", Saved = "select concat_ws('|', baoxiuyuanyin, shuliang, feiyong, date(weixiushijian), danwei, jingbanren, fuzerenid, zichanfenleiid) from tb_weixiu where weixiuid=5";
+            string[] fields = { "txtbaoxiuyuanyin", "屏幕碎了", "txtshuliang", "3", "txtfeiyong", "120.50", "txtweixiushijian", "2026-06-01", "ddldanwei", "8", "ddljingbanren", "王五", "ddlfuzerenid", "50", "ddlzichanfenleiid", "1" };
+            Assert.Contains("value=\"坏了\"", web.Get(Edit));
+            Assert.Contains("修改成功", web.Click(Edit, "ImageButton1", fields));
+            Assert.Equal("屏幕碎了|3|120.50|2026-06-01|8|王五|50|1", Web.Sql(Saved));
+            fields[7] = "";
+            Assert.Contains("修改成功", web.Click(Edit, "ImageButton1", fields));
+            Assert.Equal("屏幕碎了|3|120.50|" + DateTime.Today.ToString("yyyy-MM-dd") + "|8|王五|50|1", Web.Sql(Saved));
+            fields[3] = "x";
+            Assert.Contains("修改失败", web.Click(Edit, "ImageButton1", fields));
             web.Get("renroren/weixiu/weixiuedit.aspx?id=99");
             Assert.Contains("修改失败", web.Click("renroren/weixiu/weixiuedit.aspx?id=99", "ImageButton1", "txtshuliang", "1", "txtfeiyong", "1"));
         }

@@ -74,8 +74,9 @@ namespace tests
         [Fact]
         public void CategoryListButtonsOpenWindows()
         {
+            Web.Sql("delete from zhiwu; insert into zhiwu (bianhao, zhiwu) values ('Z1', '经理')");
             var web = new Web();
-            web.Get("renroren/xtshezhi/zichanfenlei.aspx");
+            Assert.Contains("<td>经理</td>", web.Get("renroren/xtshezhi/zichanfenlei.aspx"));
             Assert.Contains("window.open('zhiwuadd.aspx'", web.Click("renroren/xtshezhi/zichanfenlei.aspx", "ImageButton3"));
             Assert.Contains("window.open('huiyuan.aspx'", web.Click("renroren/xtshezhi/zichanfenlei.aspx", "ImageButton5"));
         }

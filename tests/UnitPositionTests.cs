@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace tests
@@ -41,16 +42,17 @@ namespace tests
         public void UnitListPages()
         {
             var web = UnitList();
-            Assert.Contains("<span id=\"LabCurrentPage\">3</span>", web.Page);
+            Assert.Contains("<span id=\"LabCurrentPage\">1</span>", web.Page);
             Assert.Contains("<td>D7</td>", web.Page);
-            Assert.Contains("<td>D4</td>", web.Click(Units, "BtnPre"));
-            Assert.Contains("<td>D1</td>", web.Click(Units, "BtnLast"));
-            Assert.Contains("id=\"BtnNext\" class=\"aspNetDisabled\"", web.Page);
-            Assert.Contains("<td>D7</td>", web.Click(Units, "BtnFirst"));
             Assert.Contains("id=\"BtnPre\" class=\"aspNetDisabled\"", web.Page);
             Assert.Contains("<td>D4</td>", web.Click(Units, "BtnNext"));
+            Assert.Contains("<td>D1</td>", web.Click(Units, "BtnLast"));
+            Assert.Contains("id=\"BtnNext\" class=\"aspNetDisabled\"", web.Page);
+            Assert.Contains("<td>D4</td>", web.Click(Units, "BtnPre"));
+            Assert.Contains("<td>D7</td>", web.Click(Units, "BtnFirst"));
             Assert.Contains("<td>D1</td>", web.Click(Units, "ButtonGo", "GoPage", "3"));
             Assert.Contains("<td>D1</td>", web.Click(Units, "ButtonGo", "GoPage", "9"));
+            Assert.Contains("<td>D1</td>", web.Click(Units, "ButtonGo", "GoPage", "x"));
             web.Click(Units, "ImageButton1");
             Assert.Equal("/renroren/xtshezhi/danweiadd.aspx", web.Location);
         }
@@ -68,10 +70,13 @@ namespace tests
             web.Click(Units, "ImageButton5");
             Assert.Equal(1L, Web.Sql("select count(1) from tb_danwei where bianhao='D6'"));
             web = UnitList();
+            web.Click(Units, "BtnNext");
             web.Post(Units, "__EVENTTARGET", "gdv", "__EVENTARGUMENT", "Select$1");
             web.Click(Units, "ImageButton5");
-            Assert.Equal(0L, Web.Sql("select count(1) from tb_danwei where bianhao='D6'"));
+            Assert.Equal(0L, Web.Sql("select count(1) from tb_danwei where bianhao='D3'"));
             Assert.Equal(6L, Web.Sql("select count(1) from tb_danwei"));
+            Assert.Equal(3, Regex.Matches(web.Page, "<td>D\\d</td>").Count);
+            Assert.Contains("<span id=\"LabCurrentPage\">1</span>", web.Page);
         }
 
         [Fact]

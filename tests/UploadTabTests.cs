@@ -12,7 +12,9 @@ namespace tests
             web.Get("jiaowu/_upload.aspx");
             Assert.Contains("请选择上传文件！", web.Post("jiaowu/_upload.aspx", "upload", "上传"));
             web.Get("jiaowu/_upload.aspx");
-            Assert.Equal("成绩单", web.PostFile("jiaowu/_upload.aspx", "FileUpload1", "score.txt", "成绩单", "upload", "上传"));
+            byte[] xls = { 0xD0, 0xCF, 0x11, 0xE0, 0xA1, 0xB1, 0x1A, 0xE1, 0x00, 0xFF };
+            web.PostFile("jiaowu/_upload.aspx", "FileUpload1", "score.xls", xls, "upload", "上传");
+            Assert.Equal(xls, web.Response.Content.ReadAsByteArrayAsync().Result);
             Assert.Equal("score.xls", web.Response.Content.Headers.ContentDisposition.FileName);
             string folder = Path.Combine(Directory.GetCurrentDirectory(), "../../../../src/upFiles");
             Assert.True(File.Exists(Path.Combine(folder, "score.xls")));

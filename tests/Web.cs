@@ -26,11 +26,11 @@ namespace tests
             return Send(new HttpRequestMessage(HttpMethod.Post, Site + path) { Content = new FormUrlEncodedContent(Form(fields)) });
         }
 
-        public string PostFile(string path, string fileField, string fileName, string text, params string[] fields)
+        public string PostFile(string path, string fileField, string fileName, byte[] data, params string[] fields)
         {
             var content = new MultipartFormDataContent();
             foreach (var pair in Form(fields)) content.Add(new StringContent(pair.Value), pair.Key);
-            var file = new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(text));
+            var file = new ByteArrayContent(data);
             file.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("text/plain");
             content.Add(file, fileField, fileName);
             return Send(new HttpRequestMessage(HttpMethod.Post, Site + path) { Content = content });

@@ -41,13 +41,12 @@ namespace jiaowu
                     {
                         File.Delete(savePath2);
                     }
-                    StreamReader sr = new StreamReader(savePath1);
-
-        
-                    StreamWriter sw = new StreamWriter(savePath2, false, Encoding.Default);
-                    sw.Write(sr.ReadToEnd());
-                    sr.Close();
-                    sw.Close();
+                    //按字节复制，.xls为二进制文件
+                    using (FileStream sr = File.OpenRead(savePath1))
+                    using (FileStream sw = File.Create(savePath2))
+                    {
+                        sr.CopyTo(sw);
+                    }
                     Response.ContentType = fileType;
                     Response.AppendHeader("Content-Disposition", "attachment;filename=" + Server.UrlEncode(fileNameex + ".xls"));
                     Response.WriteFile(savePath2);

@@ -41,7 +41,10 @@ namespace teldatec
             {
                 string result = String.Empty;
 
-                result = HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
+                //只信任本机代理转发的地址头，客户端自带的不算
+                string remote = HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];
+                if (remote == "127.0.0.1" || remote == "::1")
+                    result = HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
                 if (result != null && result != String.Empty)
                 {
                     //可能有代理 
@@ -64,6 +67,7 @@ namespace teldatec
                                     return temparyip[i];    //找到不是内网的地址 
                                 }
                             }
+                            result = null;        //全是内网地址，取REMOTE_ADDR
                         }
                         else if (IsIPAddress(result)) //代理即是IP格式 
                             return result;
@@ -113,8 +117,8 @@ namespace teldatec
 				{
 					'.'
 				});
-                isIPAddress = true;
-                for (int i = 0; i < 4; i++)
+                isIPAddress = defFirstArr.Length >= 4;    //不足四段的条目不匹配
+                for (int i = 0; isIPAddress && i < 4; i++)
                 {
                     if (defFirstArr[i] != "*")
                     {

@@ -32,7 +32,7 @@ namespace xuexiaokaohe
             {
                 // Non-numeric text makes int.Parse throw, and the empty catch then leaves the page
                 // and label unchanged.
-                if (GoPage.Text != "" && GoPage.Visible == true && int.Parse(GoPage.Text) > 0)
+                if (GoPage.Text != "" && GoPage.Visible == true && int.Parse(GoPage.Text) > 0 && int.Parse(GoPage.Text) <= gdv.PageCount)
                 {
                     int x = int.Parse(GoPage.Text);
                     // Typing 3 gives PageIndex 2.
@@ -43,7 +43,7 @@ namespace xuexiaokaohe
                 }
                 else
                 {
-                    // Zero or negative input lands here and only refreshes the label, so PageIndex
+                    // Zero, negative or past-the-last-page input lands here and only refreshes the label, so PageIndex
                     // 4 shows 5.
                     LabCurrentPage.Text = (gdv.PageIndex + 1).ToString();
                 }

@@ -45,7 +45,7 @@ namespace renroren.caichan
             GoPage.Attributes.Add("onkeydown", "if (event.keyCode==13) { __doPostBack('ButtonGo','')}");
 
             DataSet aa = new DataSet();
-            aa = renroren.value.PagerValues.GetData("获取资产采存信息", "caichanxinxi", "caichanshijian", "id asc", " and zhuangtai=0 and zichanfenleiid=" + zichanfenleiid + " and zichanmingcheng like '%" + zichanmingcheng + "%' and jingshouren=" + jingshouren + " and caichanshijian>='" + caichanshijian1 + "' and caichanshijian<='" + caichanshijian2 + "'", 0, 0);
+            aa = renroren.value.PagerValues.GetData("获取资产采存信息", "caichanxinxi", "caichanshijian", "id asc", " and zhuangtai=0 and zichanfenleiid=" + zichanfenleiid + " and zichanmingcheng like '%" + zichanmingcheng + "%' and jingshouren=" + jingshouren + " and caichanshijian>='" + caichanshijian1 + "' and caichanshijian<='" + caichanshijian2 + "'", _PageIndex, _PageSize);
             DataTable dt = aa.Tables[0];
             if (dt.Rows.Count > 0)
             {
@@ -53,6 +53,7 @@ namespace renroren.caichan
                 LabPageSum.Text = Convert.ToString(_RecordCount);
                 _PageCount = ((_RecordCount % _PageSize) == 0 ? (_RecordCount / _PageSize) : (_RecordCount / _PageSize + 1));
                 //总页数
+                this._PageIndex++;//转为从1起的页数，下面按钮图片也按此判断
                 LabCurrentPage.Text = Convert.ToString(this._PageIndex);
                 GoPage.Text = Convert.ToString(this._PageCount);
                 if (_PageIndex > 1)
@@ -147,9 +148,12 @@ namespace renroren.caichan
         //“GO”按钮事件
         protected void ButtonGo_Click(object sender, ImageClickEventArgs e)
         {
-            this._PageIndex = Convert.ToInt32(GoPage.Text) - 1;
+            int page;
+            if (!int.TryParse(GoPage.Text, out page) || page < 1)
+                return;
+            this._PageIndex = page - 1;
             BingGrid();
-            LabCurrentPage.Text = GoPage.Text;
+            LabCurrentPage.Text = page.ToString();//BingGrid已把GoPage改为总页数
 
         }
 
@@ -163,7 +167,8 @@ namespace renroren.caichan
             switch (PagerType)
             {
                 case "Pre":
-                    CurrentPage = CurrentPage - 1;
+                    if (CurrentPage > 1)
+                        CurrentPage = CurrentPage - 1;
                     break;
                 case "Next":
                     CurrentPage = CurrentPage + 1;
@@ -172,7 +177,7 @@ namespace renroren.caichan
                     CurrentPage = 1;
                     break;
                 case "Last":
-                    CurrentPage = Convert.ToInt32(LabPageSum.Text);
+                    CurrentPage = (Convert.ToInt32(LabPageSum.Text) - 1) / Convert.ToInt32(TxtPageSize.Text) + 1;//LabPageSum为记录数
                     break;
             }
             this._PageIndex = CurrentPage - 1;

@@ -35,6 +35,8 @@ namespace renroren.guanliyuan
        
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (Session["userid"] == null)
+                Response.Redirect("../Login.aspx");
             if (!IsPostBack)
             {
                 bangding();
@@ -90,6 +92,9 @@ namespace renroren.guanliyuan
         }
         protected void ButtonGo_Click(object sender, ImageClickEventArgs e)
         {
+            int page;
+            if (int.TryParse(GoPage.Text, out page))
+                LabCurrentPage.Text = GoPage.Text;
             bangding();
         }
         protected void PagerButtonClick(object sender, ImageClickEventArgs e)

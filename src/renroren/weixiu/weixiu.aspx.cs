@@ -109,10 +109,10 @@ namespace renroren.weixiu
 
                     break;
                 case "Go":
-                    // Only 1 through the total is accepted. With 5 pages, "6" or "0" shows the
-                    // error and keeps the grid, while "3" binds page 3. Text that is not a number
-                    // throws FormatException here instead of reaching the message.
-                    if (Convert.ToInt32(GoPage.Text.Trim().ToString()) > i || Convert.ToInt32(GoPage.Text.Trim().ToString()) < 1)
+                    // Only 1 through the total is accepted. With 5 pages, "6", "0" or text that is
+                    // not a number shows the error and keeps the grid, while "3" binds page 3.
+                    int go;
+                    if (!int.TryParse(GoPage.Text.Trim(), out go) || go > i || go < 1)
                     {
                         showmsg("你输入的页数有误", "tanchuang2");
                     }
@@ -196,11 +196,16 @@ namespace renroren.weixiu
                     aq = "系统错误，操作导出失败";
                     break;
             }
+            if (result != "ok")
+            {
+                showmsg(aq, "tanchuang2");
+                return;
+            }
 
             StringBuilder strapend = new StringBuilder("");
-            // With buffering off, headers go out with the first write, so the Content-Disposition
-            // and ContentType lines must stay ahead of any Response.Write.
-            Response.BufferOutput = false;
+            // Output stays buffered until Response.End, so with no rows the download headers and
+            // heading row can still be cleared.
+            Response.BufferOutput = true;
             Response.AddHeader("Content-Disposition", "attachment;filename=data.xls");
             Response.ContentType = "application/ms-excel";
             // The heading row is tab-separated, with a tab after each name, and ends with "\n".
@@ -243,8 +248,9 @@ namespace renroren.weixiu
             if (dt.Rows.Count > 0) { 
 
 
-            // Each field is followed by "|" and each row ends with "\r\n". Columns are written in
-            // the table's own order, so reordering the query's columns reorders the output.
+            // Each field is followed by a tab, as in the heading row, and each row ends with
+            // "\r\n". Columns are written in the table's own order, so reordering the query's
+            // columns reorders the output.
             foreach (DataRow dr in dt.Rows)
             {
                 int m=0; 
@@ -252,30 +258,30 @@ namespace renroren.weixiu
                 {
                     switch (m) {
                         // Column 3 is blanked when column 0's text is "0". Example: a row whose
-                        // column 0 is "0" writes just "|" here; with "5" it writes column 3's
-                        // value followed by "|".
+                        // column 0 is "0" writes just a tab here; with "5" it writes column 3's
+                        // value followed by a tab.
                         case 3:
                             if (dr[0].ToString() != "0")
                             {
-                                strapend.Append(dr[m].ToString() + "|");
+                                strapend.Append(dr[m].ToString() + "\t");
                             }
                             else {
-                                strapend.Append("|");
+                                strapend.Append("\t");
                             }
                             break;
-                        // The same test on column 0 applies here: "0" writes "处理中|" in place of
+                        // The same test on column 0 applies here: "0" writes "处理中" in place of
                         // column 7's value.
                         case 7:
                             if (dr[0].ToString() != "0")
                             {
-                                strapend.Append(dr[m].ToString() + "|");
+                                strapend.Append(dr[m].ToString() + "\t");
                             }
                             else {
-                                strapend.Append("处理中|");
+                                strapend.Append("处理中\t");
                             }
                             break;
                         default:
-                            strapend.Append(dr[m].ToString() + "|");
+                            strapend.Append(dr[m].ToString() + "\t");
                             break;
 
                     }
@@ -293,7 +299,10 @@ namespace renroren.weixiu
             }
             else
             {
-                // With no rows, no data lines are written and a message is shown instead.
+                // With no rows, the download headers and heading row are cleared and a message is
+                // shown instead.
+                Response.ClearHeaders();
+                Response.ClearContent();
                 showmsg("无可导出的数据", "tanchuang2");
             }
         }

@@ -49,21 +49,26 @@ namespace renroren.weixiu
         }
         protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
         {
-            DateTime weixiushijian = DateTime.Now;
-            if (DateTime.TryParse(txtweixiushijian.Text, out weixiushijian))
+            DateTime weixiushijian;
+            if (!DateTime.TryParse(txtweixiushijian.Text.Trim(), out weixiushijian))
             {
-                weixiushijian = DateTime.Parse(txtweixiushijian.Text.Trim());
+                weixiushijian = DateTime.Now;
             }
             string baoxiuyuanyin = txtbaoxiuyuanyin.Text.Trim();
-            int shuliang = Convert.ToInt32(txtshuliang.Text);
+            int shuliang;
             int danwei = Convert.ToInt32(ddldanwei.SelectedItem.Value);
             string baoxiushang = txtbaoxiushang.Text.Trim();
-            decimal feiyong = Convert.ToDecimal(txtfeiyong.Text);
+            decimal feiyong;
             string jingbanren = ddljingbanren.SelectedItem.Value;
             int fuzerenid = Convert.ToInt32(ddlfuzerenid.SelectedItem.Value);
             string fujian = txtfujian.Text.Trim();
             string beizhu = txtbeizhu.Text.Trim();
             int zichanfenleiid = Convert.ToInt32(ddlzichanfenleiid.SelectedItem.Value);
+            if (!int.TryParse(txtshuliang.Text, out shuliang) || !decimal.TryParse(txtfeiyong.Text, out feiyong))
+            {
+                labmsg.Text = "修改失败";
+                return;
+            }
 
 
             string sql = "update tb_weixiu set baoxiuyuanyin=@baoxiuyuanyin,shuliang=@shuliang,danwei=@danwei,"

@@ -14,8 +14,7 @@ namespace renroren.xtshezhi
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
-            // The as-cast tolerates a missing flag here, while the click handler's ToString throws
-            // on it.
+            // A missing flag, e.g. after a session timeout, counts as neither value.
             if (!IsPostBack && (Session["tianjiabianhao"] as string) == "不允许")
             {
                 txtbianhao.Enabled = false;
@@ -23,7 +22,7 @@ namespace renroren.xtshezhi
         }
         protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
         {
-            if (Session["tianjiabianhao"].ToString() == "允许")
+            if (Convert.ToString(Session["tianjiabianhao"]) == "允许")
             {
                 djbsid djbsid = new djbsid
                 {

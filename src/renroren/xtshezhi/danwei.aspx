@@ -13,10 +13,10 @@
         <asp:GridView ID="gdv" runat="server" DataKeyNames="danweiid">
             <Columns><asp:CommandField ShowSelectButton="True" SelectText="选择" /></Columns>
         </asp:GridView>
-        <asp:ImageButton ID="BtnFirst" runat="server" AlternateText="首页" CommandName="First" OnClick="PagerButtonClick" />
-        <asp:ImageButton ID="BtnPre" runat="server" AlternateText="上一页" CommandName="Prev" OnClick="PagerButtonClick" />
-        <asp:ImageButton ID="BtnNext" runat="server" AlternateText="下一页" CommandName="Next" OnClick="PagerButtonClick" />
-        <asp:ImageButton ID="BtnLast" runat="server" AlternateText="尾页" CommandName="Last" OnClick="PagerButtonClick" />
+        <asp:ImageButton ID="BtnFirst" runat="server" Enabled="false" AlternateText="首页" CommandName="First" OnClick="PagerButtonClick" />
+        <asp:ImageButton ID="BtnPre" runat="server" Enabled="false" AlternateText="上一页" CommandName="Prev" OnClick="PagerButtonClick" />
+        <asp:ImageButton ID="BtnNext" runat="server" Enabled="false" AlternateText="下一页" CommandName="Next" OnClick="PagerButtonClick" />
+        <asp:ImageButton ID="BtnLast" runat="server" Enabled="false" AlternateText="尾页" CommandName="Last" OnClick="PagerButtonClick" />
         第<asp:Label ID="LabCurrentPage" runat="server" Text="1"></asp:Label>页 / 共<asp:Label ID="LabPageSum" runat="server"></asp:Label>页
         转到<asp:TextBox ID="GoPage" runat="server" Width="30"></asp:TextBox>页
         <asp:ImageButton ID="ButtonGo" runat="server" AlternateText="GO" OnClick="ButtonGo_Click" />

@@ -39,12 +39,13 @@ namespace renroren.xtshezhi
 
                 //总页数
                 LabPageSum.Text = Convert.ToString(myPageDataSource.PageCount);
-                //当前页数等于总页数
-                LabCurrentPage.Text = Convert.ToString(myPageDataSource.PageCount);
-                //总页数大于1，上一页就enable
+                //当前页数为第一页
+                LabCurrentPage.Text = "1";
+                //总页数大于1，下一页就enable
                 if (myPageDataSource.PageCount > 1)
                 {
-                    BtnPre.Enabled = true;
+                    BtnNext.Enabled = true;
+                    BtnLast.Enabled = true;
                 }
                 Session["xiaocaozuo"] = "0";
 
@@ -60,6 +61,7 @@ namespace renroren.xtshezhi
                     source.DataSource = ((DataTable)Session["gridFY"]).DefaultView;
                     source.AllowPaging = true;
                     source.PageSize = gdv.PageSize;
+                    source.CurrentPageIndex = Convert.ToInt32(LabCurrentPage.Text) - 1;
                     gdv.DataSource = source;
                     gdv.DataBind();
                 }
@@ -90,14 +92,15 @@ namespace renroren.xtshezhi
             LabPageSum.Text = "" + source.PageCount;
             /******************核心代码段**********************/
 
-            if ((Convert.ToInt32(GoPage.Text) > Convert.ToInt32(LabPageSum.Text)) || (Convert.ToInt32(GoPage.Text) < 1))
+            int goPage;
+            if (!int.TryParse(GoPage.Text, out goPage) || (goPage > Convert.ToInt32(LabPageSum.Text)) || (goPage < 1))
             {
                 source.CurrentPageIndex = Convert.ToInt32(LabCurrentPage.Text) - 1;
 
             }
             else
             {
-                source.CurrentPageIndex = Convert.ToInt32(GoPage.Text) - 1;
+                source.CurrentPageIndex = goPage - 1;
 
 
             }
@@ -215,6 +218,7 @@ namespace renroren.xtshezhi
                 if (a > 0)
                 {
                     DataAgain();
+                    PagerButtonClick(BtnFirst, null);
                 }
                
             }

@@ -35,6 +35,8 @@ namespace renroren.xtshezhi
             {
                 String sqlstr = "select * from zhiwu";
                 DataTable dt = SqlHelper.SqlhelperpageViewAll(sqlstr);
+                gdv.DataSource = dt;
+                gdv.DataBind();
             }
         }
 
