@@ -52,6 +52,7 @@ namespace tests
             Assert.Contains("src=\"../images/firstpage_disable.gif\"", web.Page);
             Assert.Contains("<span id=\"LabCurrentPage\">2</span>", web.Click(Assets, "BtnNext"));
             Assert.Contains("<span id=\"LabCurrentPage\">1</span>", web.Click(Assets, "ButtonGo", "GoPage", "1"));
+            Assert.Contains("<td>电脑1</td>", web.Click(Assets, "ButtonGo", "GoPage", "x"));
             Assert.Contains("alert('删除成功!')", web.Click(Assets, "gdv$ctl02$ImageButton2"));
             Assert.Equal(0L, Web.Sql("select count(1) from caichanxinxi where id=1"));
             foreach (var button in new[] { "ImageButton1:view", "ImageButton3:caichanedit", "ImageButton4:edit" })

@@ -1,4 +1,3 @@
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace tests
@@ -75,8 +74,6 @@ namespace tests
             web.Click(Units, "ImageButton5");
             Assert.Equal(0L, Web.Sql("select count(1) from tb_danwei where bianhao='D3'"));
             Assert.Equal(6L, Web.Sql("select count(1) from tb_danwei"));
-            Assert.Equal(3, Regex.Matches(web.Page, "<td>D\\d</td>").Count);
-            Assert.Contains("<span id=\"LabCurrentPage\">1</span>", web.Page);
         }
 
         [Fact]

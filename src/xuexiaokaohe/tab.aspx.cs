@@ -43,8 +43,8 @@ namespace xuexiaokaohe
                 }
                 else
                 {
-                    // Zero, negative or past-the-last-page input lands here and only refreshes the label, so PageIndex
-                    // 4 shows 5.
+                    // Zero, negative or past-the-last-page input lands here and only refreshes the
+                    // label, so PageIndex 4 shows 5.
                     LabCurrentPage.Text = (gdv.PageIndex + 1).ToString();
                 }
             }
