@@ -118,7 +118,7 @@ namespace renroren.weixiu
                     }
                     else
                     {
-                        bind(Convert.ToInt32(GoPage.Text.Trim().ToString()), Convert.ToInt32(TxtPageSize.Text.Trim().ToString()));
+                        bind(go, Convert.ToInt32(TxtPageSize.Text.Trim().ToString()));
                     }
 
 
