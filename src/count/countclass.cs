@@ -34,7 +34,7 @@ namespace count
         public static void sqlonline()
         {
             //获得系统目录,按自己的需要填写路径及文件名
-            string url = HostingEnvironment.ApplicationHost.GetPhysicalPath().ToString() + "qqonline.txt";
+            string url = HostingEnvironment.ApplicationHost.GetPhysicalPath() + "qqonline.txt";
             //////当有用户访问页面时产生 在线人数 。
             //////当有用户访问页面时产生 在线人数 。
             using (StreamWriter Sname = new StreamWriter(url))
@@ -56,10 +56,10 @@ namespace count
            
         }
         public static void delout() {
-            string url = HostingEnvironment.ApplicationHost.GetPhysicalPath().ToString() +"qqonline.txt";
+            string url = HostingEnvironment.ApplicationHost.GetPhysicalPath() +"qqonline.txt";
             // Writes the fixed text "01" whatever the session user is.
             using (StreamWriter Sname = new StreamWriter(url))
-                Sname.Write("0" + "1");
+                Sname.Write("01");
             HttpContext.Current.Session["online"] = "0";
         }
         public static void delonline() {
@@ -69,7 +69,7 @@ namespace count
         public static string online()
         {
             string onlin;
-            string url = HostingEnvironment.ApplicationHost.GetPhysicalPath().ToString() +"qqonline.txt";
+            string url = HostingEnvironment.ApplicationHost.GetPhysicalPath() +"qqonline.txt";
             // The reader's constructor throws FileNotFoundException if the file does not exist
             // yet, so one of the writing methods must run first.
             using (StreamReader sr = new StreamReader(url))
@@ -84,7 +84,7 @@ namespace count
         public static string counter()
         {
             string counte;
-            string url = HostingEnvironment.ApplicationHost.GetPhysicalPath().ToString() +"qqonline.txt";
+            string url = HostingEnvironment.ApplicationHost.GetPhysicalPath() +"qqonline.txt";
             // Reads the same file as online, so both methods return identical text.
             using (StreamReader sr = new StreamReader(url))
             {

@@ -26,12 +26,12 @@ namespace jiaowu
             if (FileUpload1.HasFile) //判断 FileUpLoad 是否有文件  
             {
                 string fileNameex = Path.GetFileNameWithoutExtension(FileUpload1.FileName); //提出文件名  
-                string fileType = FileUpload1.PostedFile.ContentType.ToString();//获取文件类型
+                string fileType = FileUpload1.PostedFile.ContentType;//获取文件类型
                 int fileSize = this.FileUpload1.PostedFile.ContentLength; //获取文件数据流大小  
                 int fileLength = (fileSize / 1024); //获取文件大小  
 
                 string saveName = DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + fileNameex;//格式化保存文件名（时间+文件名）  
-                string savePath1 = Server.MapPath("..") + "\\upFiles\\" + saveName.ToString();//文件保存路径（绝对路径）  
+                string savePath1 = Server.MapPath("..") + "\\upFiles\\" + saveName;//文件保存路径（绝对路径）  
                 string savePath2 = Server.MapPath("..") + "\\upFiles\\" + fileNameex + ".xls";//文件保存路径（绝对路径）  
                 FileUpload1.PostedFile.SaveAs(savePath1);//保存
                 FileUpload1.SaveAs(savePath1); //保存文件到服务器上  

@@ -36,7 +36,7 @@ namespace xuexiaokaohe
                 {
                     int x = int.Parse(GoPage.Text);
                     // Typing 3 gives PageIndex 2.
-                    gdv.PageIndex = (System.Convert.ToInt32(x) - 1);
+                    gdv.PageIndex = x - 1;
                     LabCurrentPage.Text = GoPage.Text;
                   
                     return;
@@ -61,7 +61,7 @@ namespace xuexiaokaohe
         {
             ImageButton pb = (ImageButton)sender;
             // The match ignores case, and unknown arguments fall back to the first page.
-            switch (pb.CommandArgument.ToString().ToLower())
+            switch (pb.CommandArgument.ToLower())
             {
                 case "next":
                     // With 5 pages, next stops at index 4 and prev stops at 0.

@@ -49,7 +49,7 @@ namespace renroren.caichan
             DataTable dt = aa.Tables[0];
             if (dt.Rows.Count > 0)
             {
-                _RecordCount = Convert.ToInt32(aa.Tables[1].Rows[0][0]); ;
+                _RecordCount = Convert.ToInt32(aa.Tables[1].Rows[0][0]);
                 LabPageSum.Text = Convert.ToString(_RecordCount);
                 _PageCount = ((_RecordCount % _PageSize) == 0 ? (_RecordCount / _PageSize) : (_RecordCount / _PageSize + 1));
                 //总页数
@@ -130,15 +130,15 @@ namespace renroren.caichan
             foreach (GridViewRow rows in gdv.Rows)
             {
                 ImageButton imgBtn1 = (ImageButton)rows.FindControl("ImageButton1");
-                imgBtn1.CommandArgument = Convert.ToString(dt.Rows[rows.RowIndex]["id"].ToString());
-                imgBtn1.CommandName = Convert.ToString(dt.Rows[rows.RowIndex]["id"].ToString());
+                imgBtn1.CommandArgument = dt.Rows[rows.RowIndex]["id"].ToString();
+                imgBtn1.CommandName = dt.Rows[rows.RowIndex]["id"].ToString();
 
                 ImageButton imgBtn2 = (ImageButton)rows.FindControl("ImageButton2");
-                imgBtn2.CommandArgument = Convert.ToString(dt.Rows[rows.RowIndex]["id"].ToString());
-                imgBtn2.CommandName = Convert.ToString(dt.Rows[rows.RowIndex]["id"].ToString());
+                imgBtn2.CommandArgument = dt.Rows[rows.RowIndex]["id"].ToString();
+                imgBtn2.CommandName = dt.Rows[rows.RowIndex]["id"].ToString();
 
                 Label labcaozuo = (Label)rows.FindControl("labcaozuo");
-                labcaozuo.Text = renroren.DBcon.BoxClass.GetSingleString("select caozuo from zhanghu where id=(select addr from caichanxinxi where id=" + Convert.ToString(dt.Rows[rows.RowIndex]["id"].ToString()) + ")");
+                labcaozuo.Text = renroren.DBcon.BoxClass.GetSingleString("select caozuo from zhanghu where id=(select addr from caichanxinxi where id=" + dt.Rows[rows.RowIndex]["id"].ToString() + ")");
             }
         }
 

@@ -74,7 +74,7 @@ namespace renroren.caichan
             // Starts from the page Bind last showed; Bind clamps the result, so BtnPre on page 1
             // yields 0 and stays on the first page.
             int cPage = int.Parse(LabCurrentPage.Text);
-            string argument = (sender == null) ? "go" : ((Control)sender).ID.ToString();
+            string argument = (sender == null) ? "go" : ((Control)sender).ID;
             switch (argument)
             {
                 case "BtnFirst":

@@ -58,21 +58,21 @@ namespace renroren.weixiu
             ImageButton thisPageBtn = (ImageButton)sender;
             // The total page count is parsed from the label on each click. A blank or non-numeric
             // label throws FormatException before any button is handled.
-            int i = int.Parse(LabPageSum.Text.Trim().ToString());//获取总页数
+            int i = int.Parse(LabPageSum.Text.Trim());//获取总页数
             // The CommandName set on each pager button picks the branch. An unknown name matches
             // no case and leaves the grid as it is.
             switch (thisPageBtn.CommandName)
             {
                 case "First":
                     //首页→转到第1页
-                    if (Convert.ToInt32(LabCurrentPage.Text.Trim().ToString()) == 1)
+                    if (Convert.ToInt32(LabCurrentPage.Text.Trim()) == 1)
                     {
                         showmsg("当前为第一页", "tanchuang2");
                         return;
                     }
                     // Page size is read again from TxtPageSize on every click, so a new value
                     // typed there applies on the next navigation. Non-numeric text throws.
-                    bind(1, Convert.ToInt32(TxtPageSize.Text.Trim().ToString()));
+                    bind(1, Convert.ToInt32(TxtPageSize.Text.Trim()));
 
                     break;
                 case "Prev":
@@ -83,7 +83,7 @@ namespace renroren.weixiu
                         return;
 
                     }
-                    bind(GetCurrentPage() - 1, Convert.ToInt32(TxtPageSize.Text.Trim().ToString()));
+                    bind(GetCurrentPage() - 1, Convert.ToInt32(TxtPageSize.Text.Trim()));
 
                     break;
                 case "Next":
@@ -94,18 +94,18 @@ namespace renroren.weixiu
 
                         return;
                     }
-                    bind(GetCurrentPage() + 1, Convert.ToInt32(TxtPageSize.Text.Trim().ToString()));
+                    bind(GetCurrentPage() + 1, Convert.ToInt32(TxtPageSize.Text.Trim()));
 
                     break;
                 case "Last":
                     //尾页→则取“总页数”属性值直接转到那页
-                    if (Convert.ToInt32(LabCurrentPage.Text.Trim().ToString()) == i)
+                    if (Convert.ToInt32(LabCurrentPage.Text.Trim()) == i)
                     {
                         showmsg("当前为最后一页", "tanchuang2");
 
                         return;
                     }
-                    bind(i, Convert.ToInt32(TxtPageSize.Text.Trim().ToString()));
+                    bind(i, Convert.ToInt32(TxtPageSize.Text.Trim()));
 
                     break;
                 case "Go":
@@ -118,14 +118,13 @@ namespace renroren.weixiu
                     }
                     else
                     {
-                        bind(go, Convert.ToInt32(TxtPageSize.Text.Trim().ToString()));
+                        bind(go, Convert.ToInt32(TxtPageSize.Text.Trim()));
                     }
 
 
 
                     break;
             }//跳到页数
-            ;
         }
 
         protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
@@ -228,19 +227,19 @@ namespace renroren.weixiu
                     // the selected value is not an integer.
                     if (ddlzichanfenleiid.SelectedValue != "")
                     {
-                        zichanweixiutable.zichanfenleiid = int.Parse(ddlzichanfenleiid.SelectedValue.ToString());
+                        zichanweixiutable.zichanfenleiid = int.Parse(ddlzichanfenleiid.SelectedValue);
 
                     }
                     zichanweixiutable.zichan = txtzichan.Text;
 
                     if (ddljingshouren.SelectedValue != "")
                     {
-                        zichanweixiutable.jingshouren = int.Parse(ddljingshouren.SelectedValue.ToString());
+                        zichanweixiutable.jingshouren = int.Parse(ddljingshouren.SelectedValue);
                     }          
 
                     // Both date boxes are passed as raw text to queryzichanweixiu.
-                    zichanweixiutable.shijian1 = txtshijian1.Text.ToString();
-                    zichanweixiutable.shijian2 = txtshijian2.Text.ToString();
+                    zichanweixiutable.shijian1 = txtshijian1.Text;
+                    zichanweixiutable.shijian2 = txtshijian2.Text;
 
 
 

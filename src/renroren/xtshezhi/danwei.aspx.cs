@@ -148,7 +148,7 @@ namespace renroren.xtshezhi
             //获取当前页数
             int currentPage = Convert.ToInt32(LabCurrentPage.Text);
             //获取要导向的页数
-            switch (((ImageButton)sender).CommandName.ToString())
+            switch (((ImageButton)sender).CommandName)
             {
                 case "First":
                     currentPage = 1;

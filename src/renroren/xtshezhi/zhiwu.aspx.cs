@@ -178,7 +178,7 @@ namespace renroren.xtshezhi
         protected void PagerButtonClick(object sender, ImageClickEventArgs e)
         {
             ImageButton imageButton = (ImageButton)sender;
-            string commandName = imageButton.CommandName.ToString();
+            string commandName = imageButton.CommandName;
             // Previous and next step by one from the displayed page without bounds checks, relying
             // on BindGrid having disabled those buttons at either end; unknown command names do
             // nothing.
