@@ -44,12 +44,11 @@ namespace renroren.caichan
             _PageSize = Convert.ToInt32(TxtPageSize.Text);
             GoPage.Attributes.Add("onkeydown", "if (event.keyCode==13) { __doPostBack('ButtonGo','')}");
 
-            DataSet aa = new DataSet();
-            aa = renroren.value.PagerValues.GetData("获取资产采存信息", "caichanxinxi", "caichanshijian", "id asc", " and zhuangtai=0 and zichanfenleiid=" + zichanfenleiid + " and zichanmingcheng like '%" + zichanmingcheng + "%' and jingshouren=" + jingshouren + " and caichanshijian>='" + caichanshijian1 + "' and caichanshijian<='" + caichanshijian2 + "'", _PageIndex, _PageSize);
-            DataTable dt = aa.Tables[0];
+            DataSet ds = renroren.value.PagerValues.GetData("获取资产采存信息", "caichanxinxi", "caichanshijian", "id asc", " and zhuangtai=0 and zichanfenleiid=" + zichanfenleiid + " and zichanmingcheng like '%" + zichanmingcheng + "%' and jingshouren=" + jingshouren + " and caichanshijian>='" + caichanshijian1 + "' and caichanshijian<='" + caichanshijian2 + "'", _PageIndex, _PageSize);
+            DataTable dt = ds.Tables[0];
             if (dt.Rows.Count > 0)
             {
-                _RecordCount = Convert.ToInt32(aa.Tables[1].Rows[0][0]);
+                _RecordCount = Convert.ToInt32(ds.Tables[1].Rows[0][0]);
                 LabPageSum.Text = Convert.ToString(_RecordCount);
                 _PageCount = ((_RecordCount % _PageSize) == 0 ? (_RecordCount / _PageSize) : (_RecordCount / _PageSize + 1));
                 //总页数

@@ -27,8 +27,7 @@ namespace renroren.xtshezhi
         {
             int id = Convert.ToInt32(Request.QueryString["id"]);
 
-            string hidzichanfenlei = this.hidzichanfenlei.Value;
-            if (hidzichanfenlei!="")//已被使用
+            if (hidzichanfenlei.Value != "")//已被使用
             {
                 lsys.basicsystem.WinF.WebJs.Redirect("该资产分类已被使用,请重新选择!");
             }
@@ -41,7 +40,7 @@ namespace renroren.xtshezhi
                .AddColumnSqeValue("zichanfenlei", txtzichanfenlei.Text.Trim())
                .BuildUpdate();
 
-                Updatenews.Update("zichanfenlei", Convert.ToInt32(Request.QueryString["id"]));
+                Updatenews.Update("zichanfenlei", id);
                 //更新成功后，页面跳转
                 Response.Redirect("zichanfenlei.aspx");
             }
