@@ -102,7 +102,7 @@ namespace teldatec
 			{
 				','
 			});
-            string[] array2 = ip.Split(new char[]
+            string[] ipArr = ip.Split(new char[]
 			{
 				'.'
 			});
@@ -122,7 +122,7 @@ namespace teldatec
                 {
                     if (defFirstArr[i] != "*")
                     {
-                        if (defFirstArr[i] != array2[i])
+                        if (defFirstArr[i] != ipArr[i])
                         {
                             isIPAddress = false;
                             break;

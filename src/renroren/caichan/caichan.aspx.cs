@@ -25,7 +25,7 @@ namespace renroren.caichan
         {
             if (!IsPostBack)
             {
-                BingGrid();
+                BindGrid();
             }
             
         }
@@ -33,7 +33,7 @@ namespace renroren.caichan
         #endregion
 
         //绑定列表
-        private void BingGrid()
+        private void BindGrid()
         {
             int zichanfenleiid = Convert.ToInt32(ddlzichanfenleiid.SelectedItem.Value);
             string zichanmingcheng=txtzichan.Text.Trim().Replace("'", "''");
@@ -151,8 +151,8 @@ namespace renroren.caichan
             if (!int.TryParse(GoPage.Text, out page) || page < 1)
                 return;
             this._PageIndex = page - 1;
-            BingGrid();
-            LabCurrentPage.Text = page.ToString();//BingGrid已把GoPage改为总页数
+            BindGrid();
+            LabCurrentPage.Text = page.ToString();//BindGrid已把GoPage改为总页数
 
         }
 
@@ -181,7 +181,7 @@ namespace renroren.caichan
             }
             this._PageIndex = CurrentPage - 1;
             LabCurrentPage.Text = CurrentPage.ToString();
-            BingGrid();
+            BindGrid();
         }
 
         //查看
@@ -206,8 +206,8 @@ namespace renroren.caichan
             ImageButton ib = (ImageButton)sender;
             string id = ib.CommandArgument;
             int deletedId = Convert.ToInt32(id);
-            renroren.DBcon.PrivateRelevance.DeleteInfo Deletenews = new renroren.DBcon.PrivateRelevance.DeleteInfo();
-            Deletenews.DeleteById(deletedId, "caichanxinxi");
+            renroren.DBcon.PrivateRelevance.DeleteInfo deleteInfo = new renroren.DBcon.PrivateRelevance.DeleteInfo();
+            deleteInfo.DeleteById(deletedId, "caichanxinxi");
             //删除成功后提示信息
             Response.Write("<script language='javascript'>alert('删除成功!');window.location.href=window.location.href;</script>");
         }
@@ -235,7 +235,7 @@ namespace renroren.caichan
                 lsys.basicsystem.WinF.WebJs.Redirect("开始时间不能大于结束时间!");
             }
 
-            BingGrid();
+            BindGrid();
         }
 
         //更新资产状态

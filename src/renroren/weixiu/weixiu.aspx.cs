@@ -58,7 +58,7 @@ namespace renroren.weixiu
             ImageButton thisPageBtn = (ImageButton)sender;
             // The total page count is parsed from the label on each click. A blank or non-numeric
             // label throws FormatException before any button is handled.
-            int i = int.Parse(LabPageSum.Text.Trim());//获取总页数
+            int pageSum = int.Parse(LabPageSum.Text.Trim());//获取总页数
             // The CommandName set on each pager button picks the branch. An unknown name matches
             // no case and leaves the grid as it is.
             switch (thisPageBtn.CommandName)
@@ -88,7 +88,7 @@ namespace renroren.weixiu
                     break;
                 case "Next":
                     //下一页→则取“当前页”属性值并加1
-                    if (GetCurrentPage() >= i)
+                    if (GetCurrentPage() >= pageSum)
                     {
                         showmsg("当前已经为最后一页", "tanchuang2");
 
@@ -99,20 +99,20 @@ namespace renroren.weixiu
                     break;
                 case "Last":
                     //尾页→则取“总页数”属性值直接转到那页
-                    if (Convert.ToInt32(LabCurrentPage.Text.Trim()) == i)
+                    if (Convert.ToInt32(LabCurrentPage.Text.Trim()) == pageSum)
                     {
                         showmsg("当前为最后一页", "tanchuang2");
 
                         return;
                     }
-                    bind(i, Convert.ToInt32(TxtPageSize.Text.Trim()));
+                    bind(pageSum, Convert.ToInt32(TxtPageSize.Text.Trim()));
 
                     break;
                 case "Go":
                     // Only 1 through the total is accepted. With 5 pages, "6", "0" or text that is
                     // not a number shows the error and keeps the grid, while "3" binds page 3.
                     int go;
-                    if (!int.TryParse(GoPage.Text.Trim(), out go) || go > i || go < 1)
+                    if (!int.TryParse(GoPage.Text.Trim(), out go) || go > pageSum || go < 1)
                     {
                         showmsg("你输入的页数有误", "tanchuang2");
                     }
@@ -178,26 +178,26 @@ namespace renroren.weixiu
         }
 
         private void exportexcel(string title, string result) {
-            string aq = "";
+            string msg = "";
             // Maps the codes "ok", "datanull" and "error" to message texts. Any other code leaves
-            // aq empty.
+            // msg empty.
             switch (result)
             {
                 case "ok":
-                    aq = "所有数据加载，操作导出成功";
+                    msg = "所有数据加载，操作导出成功";
                     break;
                 case "datanull":
-                    aq = "无可导出的数据，导出失败";
+                    msg = "无可导出的数据，导出失败";
                     break;
               
 
                 case "error":
-                    aq = "系统错误，操作导出失败";
+                    msg = "系统错误，操作导出失败";
                     break;
             }
             if (result != "ok")
             {
-                showmsg(aq, "tanchuang2");
+                showmsg(msg, "tanchuang2");
                 return;
             }
 

@@ -29,21 +29,21 @@ namespace renroren.xtshezhi
                     id = txtbianhao.Text,
                     bmmc = txtbumen.Text
                 };
-                djbsid djbsid2 = djbsid.CheckId(djbsid);
-                if (djbsid2 != null)
+                djbsid invalid = djbsid.CheckId(djbsid);
+                if (invalid != null)
                 {
-                    labmsg.Text = djbsid2.msg;
+                    labmsg.Text = invalid.msg;
                     return;
                 }
             }
-            dbody dbody1 = new dbody();
-            dbody1.txtbianhao = txtbianhao.Text;
-            dbody1.txtbumen = txtbumen.Text;
+            dbody input = new dbody();
+            input.txtbianhao = txtbianhao.Text;
+            input.txtbumen = txtbumen.Text;
             // With the number box disabled, its current text is still passed along.
-            dbody dbody2 = dbody.AddBumen(dbody1);
-            if (dbody2 != null)
+            dbody result = dbody.AddBumen(input);
+            if (result != null)
             {
-                labmsg.Text = dbody2.msg;
+                labmsg.Text = result.msg;
             }
         }
     }

@@ -29,21 +29,21 @@ namespace renroren.xtshezhi
                     id = txtbianhao.Text,
                     dwmc = txtdanwei.Text
                 };
-                djdwid djdwid2 = djdwid.CheckId(djdwid);
-                if (djdwid2 != null)
+                djdwid invalid = djdwid.CheckId(djdwid);
+                if (invalid != null)
                 {
-                    labmsg.Text = djdwid2.msg;
+                    labmsg.Text = invalid.msg;
                     return;
                 }
             }
-            dbody dbody1 = new dbody();
-            dbody1.txtbianhao = txtbianhao.Text;
-            dbody1.txtdanwei = txtdanwei.Text;
+            dbody input = new dbody();
+            input.txtbianhao = txtbianhao.Text;
+            input.txtdanwei = txtdanwei.Text;
             // With the number box disabled, its current text is still passed along.
-            dbody dbody2 = dbody.AddDanwei(dbody1);
-            if (dbody2 != null)
+            dbody result = dbody.AddDanwei(input);
+            if (result != null)
             {
-                labmsg.Text = dbody2.msg;
+                labmsg.Text = result.msg;
             }
         }
     }

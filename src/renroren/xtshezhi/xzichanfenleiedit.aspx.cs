@@ -33,14 +33,14 @@ namespace renroren.xtshezhi
             }
             else//没有使用过，直接编辑
             {
-                renroren.DBcon.PrivateRelevance.UpdateInfo Updatenews = new renroren.DBcon.PrivateRelevance.UpdateInfo();
+                renroren.DBcon.PrivateRelevance.UpdateInfo updateInfo = new renroren.DBcon.PrivateRelevance.UpdateInfo();
 
-                Updatenews
+                updateInfo
                .AddColumnSqeValue("bianhao", txtbianhao.Text.Trim())
                .AddColumnSqeValue("zichanfenlei", txtzichanfenlei.Text.Trim())
                .BuildUpdate();
 
-                Updatenews.Update("zichanfenlei", id);
+                updateInfo.Update("zichanfenlei", id);
                 //更新成功后，页面跳转
                 Response.Redirect("zichanfenlei.aspx");
             }

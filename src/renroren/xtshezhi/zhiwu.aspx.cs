@@ -52,34 +52,34 @@ namespace renroren.xtshezhi
             dt.Columns.Add(new DataColumn("修改时间", Type.GetType("System.String")));
             DataSet ds = new DataSet();
             ds.Tables.Add(dt);
-            dbody dbody1 = new dbody();
+            dbody query = new dbody();
             // Every session key read here must already exist, including py, which this page never
             // sets; a missing key makes ToString throw before any query runs.
-            dbody1.yuangong_id1 = Session["yuangonghao"].ToString();
-            dbody1.danwei_id = Session["danwei_id"].ToString();
-            dbody1.sheji = Session["shejiid"].ToString();
-            dbody1.cehua = Session["cehuamc"].ToString();
-            dbody1.zizhu = Session["zizhumc"].ToString();
-            dbody1.shebei = Session["shebeimc"].ToString();
-            dbody1.zhanzuo = Session["zhanzuomc"].ToString();
-            dbody1.zhiwu = Session["zhiwumc"].ToString();
-            dbody1.qingshan = Session["qingshanmc"].ToString();
-            dbody1.shezhi = Session["shezhimc"].ToString();
-            dbody1.txb_chakan = Session["txb_chakandx"].ToString();
-            dbody1.txb_xiugai = Session["txb_xiugaidx"].ToString();
-            dbody1.txb_shanchu = Session["txb_shanchudx"].ToString();
-            dbody1.zd = Session["zd"].ToString();
-            dbody1.px = Session["px"].ToString();
-            dbody1.yhmc = Session["yhmc"].ToString();
-            dbody1.page = int.Parse(Session["page"].ToString());
-            dbody1.py = Session["py"].ToString();
+            query.yuangong_id1 = Session["yuangonghao"].ToString();
+            query.danwei_id = Session["danwei_id"].ToString();
+            query.sheji = Session["shejiid"].ToString();
+            query.cehua = Session["cehuamc"].ToString();
+            query.zizhu = Session["zizhumc"].ToString();
+            query.shebei = Session["shebeimc"].ToString();
+            query.zhanzuo = Session["zhanzuomc"].ToString();
+            query.zhiwu = Session["zhiwumc"].ToString();
+            query.qingshan = Session["qingshanmc"].ToString();
+            query.shezhi = Session["shezhimc"].ToString();
+            query.txb_chakan = Session["txb_chakandx"].ToString();
+            query.txb_xiugai = Session["txb_xiugaidx"].ToString();
+            query.txb_shanchu = Session["txb_shanchudx"].ToString();
+            query.zd = Session["zd"].ToString();
+            query.px = Session["px"].ToString();
+            query.yhmc = Session["yhmc"].ToString();
+            query.page = int.Parse(Session["page"].ToString());
+            query.py = Session["py"].ToString();
             // A null result leaves the grid, the page labels and the pager buttons unchanged.
-            dbody dbody2 = dbody.GetZhiwuPage(dbody1);
-            if (dbody2 != null)
+            dbody result = dbody.GetZhiwuPage(query);
+            if (result != null)
             {
-                if (dbody2.ds != null)
+                if (result.ds != null)
                 {
-                    ds.Merge(dbody2.ds.Tables[0]);
+                    ds.Merge(result.ds.Tables[0]);
                     gdv.DataSource = ds;
                     gdv.DataBind();
                 }
@@ -88,39 +88,39 @@ namespace renroren.xtshezhi
                     gdv.DataSource = null;
                     gdv.DataBind();
                 }
-                string sql = "select count(1) from world.v_zhiwu A left join ydp_user B ON A.UID=B.id WHERE A.danwei='" + SqlText(dbody1.danwei_id) + "' AND A.cehua='" + SqlText(dbody1.cehua) + "' AND A.zizhu='" + SqlText(dbody1.zizhu) + "' AND A.shebei='" + SqlText(dbody1.shebei) + "' AND A.zhanzuo='" + SqlText(dbody1.zhanzuo) + "'";
+                string sql = "select count(1) from world.v_zhiwu A left join ydp_user B ON A.UID=B.id WHERE A.danwei='" + SqlText(query.danwei_id) + "' AND A.cehua='" + SqlText(query.cehua) + "' AND A.zizhu='" + SqlText(query.zizhu) + "' AND A.shebei='" + SqlText(query.shebei) + "' AND A.zhanzuo='" + SqlText(query.zhanzuo) + "'";
                 // Empty filters add a LIKE '%' test on the A column, which still drops rows where
                 // that column is NULL; set filters compare the value exactly.
-                if (string.IsNullOrEmpty(dbody1.zhiwu))
+                if (string.IsNullOrEmpty(query.zhiwu))
                 {
                     sql = sql + " AND A.UID LIKE '%'";
                 }
                 else
                 {
-                    sql = sql + " AND  A.UID='" + SqlText(dbody1.zhiwu) + "' ";
+                    sql = sql + " AND  A.UID='" + SqlText(query.zhiwu) + "' ";
                 }
-                if (string.IsNullOrEmpty(dbody1.qingshan))
+                if (string.IsNullOrEmpty(query.qingshan))
                 {
                     sql = sql + " AND A.qingshanid LIKE '%'";
                 }
                 else
                 {
-                    sql = sql + " AND  B.qingshanid = '" + SqlText(dbody1.qingshan) + "' ";
+                    sql = sql + " AND  B.qingshanid = '" + SqlText(query.qingshan) + "' ";
                 }
-                if (string.IsNullOrEmpty(dbody1.shezhi))
+                if (string.IsNullOrEmpty(query.shezhi))
                 {
                     sql = sql + " AND A.shezhiid LIKE '%'";
                 }
                 else
                 {
-                    sql = sql + " AND  B.shezhiid = '" + SqlText(dbody1.shezhi) + "' ";
+                    sql = sql + " AND  B.shezhiid = '" + SqlText(query.shezhi) + "' ";
                 }
                 // Sort text is spliced in unquoted, so it is used only when field plus direction
                 // are word or dot characters, optionally followed by asc or desc; otherwise the
                 // order is descending 编号.
-                if (dbody1.zd != "" && Regex.IsMatch(dbody1.zd + dbody1.px, @"^[\w\.]+(\s+(asc|desc))?\s*$", RegexOptions.IgnoreCase))
+                if (query.zd != "" && Regex.IsMatch(query.zd + query.px, @"^[\w\.]+(\s+(asc|desc))?\s*$", RegexOptions.IgnoreCase))
                 {
-                    sql = sql + " order by " + dbody1.zd + dbody1.px + "";
+                    sql = sql + " order by " + query.zd + query.px + "";
                 }
                 else
                 {
@@ -130,10 +130,10 @@ namespace renroren.xtshezhi
                 // session.
                 LabCurrentPage.Text = Convert.ToInt32(Session["page"]).ToString();
                 DataTable dataTable = DbHelperMySQL.Query(sql).Tables[0];
-                int num = int.Parse(dataTable.Rows[0][0].ToString());
+                int recordCount = int.Parse(dataTable.Rows[0][0].ToString());
                 // Ceiling division: 45 rows at 20 per page gives (45 + 19) / 20 = 3 pages, and 0
                 // rows gives 0 pages.
-                LabPageSum.Text = (num + int.Parse(TxtPageSize.Text) - 1) / int.Parse(TxtPageSize.Text) + "";
+                LabPageSum.Text = (recordCount + int.Parse(TxtPageSize.Text) - 1) / int.Parse(TxtPageSize.Text) + "";
                 if (Convert.ToInt32(Session["page"]) <= 1)
                 {
                     BtnPre.Enabled = false;
@@ -160,12 +160,12 @@ namespace renroren.xtshezhi
         }
         protected void ButtonGo_Click(object sender, ImageClickEventArgs e)
         {
-            int num;
+            int page;
             // Only whole numbers from 1 to the last computed total are accepted; anything else
             // clears the box, refocuses it and writes an alert script into the response.
-            if (int.TryParse(GoPage.Text, out num) && num >= 1 && num <= Convert.ToInt32(LabPageSum.Text))
+            if (int.TryParse(GoPage.Text, out page) && page >= 1 && page <= Convert.ToInt32(LabPageSum.Text))
             {
-                Session["page"] = num;
+                Session["page"] = page;
                 BindGrid();
             }
             else
@@ -182,8 +182,8 @@ namespace renroren.xtshezhi
             // Previous and next step by one from the displayed page without bounds checks, relying
             // on BindGrid having disabled those buttons at either end; unknown command names do
             // nothing.
-            int num = Convert.ToInt32(LabCurrentPage.Text);
-            int num2 = Convert.ToInt32(LabPageSum.Text);
+            int currentPage = Convert.ToInt32(LabCurrentPage.Text);
+            int pageSum = Convert.ToInt32(LabPageSum.Text);
             switch (commandName)
             {
                 case "first":
@@ -191,15 +191,15 @@ namespace renroren.xtshezhi
                     BindGrid();
                     break;
                 case "pre":
-                    Session["page"] = num - 1;
+                    Session["page"] = currentPage - 1;
                     BindGrid();
                     break;
                 case "next":
-                    Session["page"] = num + 1;
+                    Session["page"] = currentPage + 1;
                     BindGrid();
                     break;
                 case "last":
-                    Session["page"] = num2;
+                    Session["page"] = pageSum;
                     BindGrid();
                     break;
             }
